@@ -1,5 +1,6 @@
 using Autofac;
 using telrorix.AddIn.Core.Session;
+using telrorix.AddIn.Core.Service;
 using System;
 using System.Net;
 using System.Net.Security;
@@ -12,7 +13,7 @@ namespace telrorix.AddIn.Core {
     /// </summary>
     public static class ContainerManager {
 
-        private static readonly NLog.Logger Log = NLog.LogManager.GetCurrentClassLogger();
+        private static readonly global::NLog.Logger Log = global::NLog.LogManager.GetCurrentClassLogger();
         public static IContainer Container { get; private set; }
         public static bool IsInitialized { get; private set; }
 

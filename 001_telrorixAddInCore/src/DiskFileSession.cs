@@ -14,7 +14,7 @@ namespace telrorix.AddIn.Core {
     /// </summary>
     public class DiskFileSession : IDisposable {
 
-        protected NLog.Logger Log = NLog.LogManager.GetCurrentClassLogger();
+        protected global::NLog.Logger Log = global::NLog.LogManager.GetCurrentClassLogger();
 
         public bool IsValid { get; protected set; }
         protected SessionConfig Config { get; set; }

@@ -3,6 +3,7 @@ using Autofac;
 using NLog;
 using telrorix.AddIn.Core.Enums;
 using telrorix.AddIn.Core.Utils;
+using telrorix.Data.Enums;
 
 namespace telrorix.AddIn.Core.Session
 {
@@ -12,6 +13,21 @@ namespace telrorix.AddIn.Core.Session
     /// </summary>
     public abstract class SessionBase : IDisposable
     {
+        /// <summary>
+        /// The session kinds in the order of AddInModes, the mode a link names.
+        /// </summary>
+        public enum Type
+        {
+            File = (int)AddInModes.DEFAULT,
+            PrintBarcode = (int)AddInModes.PRINT,
+            SignOne = (int)AddInModes.PODPIS,
+            Setup = (int)AddInModes.USTAWIENIA,
+            SignOneV2 = (int)AddInModes.PODPIS_DOMAIN,
+            SignOneH = (int)AddInModes.PODPIS_HURT,
+            SignLot = (int)AddInModes.PODPIS_DOMAIN_HURT,
+            SignLotV2 = (int)AddInModes.PODPIS_HURT2
+        }
+
         private bool IsDiposed;
         private string currentPIN;
 
@@ -64,16 +80,16 @@ namespace telrorix.AddIn.Core.Session
             Container.Resolve<IMonitor>().SetState(state);
         }
 
-        public void OnError(string userMessage, bool closeSession, Exception ex = null)
+        public void OnError(string userMessage, bool closeSession = false, Exception exception = null)
         {
             if (!string.IsNullOrEmpty(userMessage))
             {
                 Container.Resolve<IMonitor>().ShowError(userMessage);
             }
 
-            if (ex != null)
+            if (exception != null)
             {
-                Log.Error(ex, userMessage);
+                Log.Error(exception, userMessage);
             }
             else
             {

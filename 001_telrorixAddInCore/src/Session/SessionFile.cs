@@ -2,6 +2,7 @@ using Autofac;
 using telrorix.AddIn.Core.addin.proxy;
 using telrorix.AddIn.Core.Enums;
 using telrorix.AddIn.Core.Utils;
+using telrorix.AddIn.Core.Service;
 using Microsoft.Win32;
 using NLog;
 using System;

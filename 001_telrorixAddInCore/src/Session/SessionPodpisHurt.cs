@@ -6,6 +6,7 @@ using telrorix.AddIn.Core.Config;
 using telrorix.AddIn.Core.InterProcess;
 using System.IO;
 using telrorix.AddIn.Core.Utils;
+using telrorix.AddIn.Core.Service;
 using Conditions;
 using telrorix.AddIn.Core.Session.Interface;
 using telrorix.AddIn.Core.Signature;

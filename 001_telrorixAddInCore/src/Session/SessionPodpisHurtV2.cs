@@ -12,6 +12,7 @@ using telrorix.AddIn.Core.InterProcess;
 using telrorix.AddIn.Core.Session.Interface;
 using telrorix.AddIn.Core.Signature;
 using telrorix.AddIn.Core.Utils;
+using telrorix.AddIn.Core.Service;
 
 namespace telrorix.AddIn.Core.Session
 {

@@ -88,7 +88,7 @@ namespace telrorix.AddIn.Core.Session
 
                         Log.Trace("wysyłanie informacji do TELRORIX");
 
-                        addin.AddInProfilUstawieniaRequest ustReq = new addin.AddInProfilUstawieniaRequest();
+                        addin.proxy.AddInProfilUstawieniaRequest ustReq = new addin.proxy.AddInProfilUstawieniaRequest();
 
                         ustReq.Certyfikat = serial;
 

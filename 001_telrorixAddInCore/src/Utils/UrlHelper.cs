@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace telrorix.AddIn.Core.Utils
 {
-    using NLog;
+    using global::NLog;
 
     internal static class UrlHelper
     {
