@@ -63,7 +63,7 @@ namespace telrorix.AddIn.Core
                 {
                     _sessions.Add(session);
                 }
-                var thread = new Thread(session.Start) { IsBackground = true };
+                var thread = new Thread(() => Run(session)) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
             }
@@ -74,6 +74,22 @@ namespace telrorix.AddIn.Core
                 _container.Resolve<IMonitor>().ShowError(e is PreconditionException || e is PostconditionException
                     ? e.Message
                     : $"Nie udało się uruchomić sesji: {e.GetBaseException().Message}");
+            }
+        }
+
+        /// <summary>
+        /// A failure the session does not handle itself is reported, and the session closed,
+        /// instead of ending the application.
+        /// </summary>
+        private static void Run(SessionBase session)
+        {
+            try
+            {
+                session.Start();
+            }
+            catch (Exception e) when (!(e is ThreadAbortException))
+            {
+                session.OnError($"Wystąpił nieoczekiwany problem: {e.Message}", true, e);
             }
         }
 

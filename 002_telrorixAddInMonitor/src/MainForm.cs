@@ -23,7 +23,7 @@ namespace telrorix.AddIn.Monitor
     public partial class MainForm : Form, IMonitor
     {
         private static readonly Logger Log = LogManager.GetLogger("telrorix.AddIn.Monitor.MainForn");
-        private SyncState _lastSyncState = SyncState.NONE;
+        private SyncState _lastSyncState = SyncState.START;
         private String TitleParam = String.Empty;
         StringBuilder _sbLog = new StringBuilder();
         private bool isNewInstance = false;
@@ -92,7 +92,7 @@ namespace telrorix.AddIn.Monitor
             {
                 Log.Error(e, "form ctor");
             }
-            SetState(SyncState.NONE);
+            SetState(SyncState.START);
         }
 
         private void MainForm_FormClosed(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace telrorix.AddIn.Monitor
         }
 
         protected override void DefWndProc(ref Message msg) {
-            if (msg.Msg == Win32Helper.WM_COPYDATA) {
+            if (msg.Msg == Win32Helper.WM_COPY_DATA) {
                 try {
                     Log.Trace("on wm_cd");
                     Win32Helper.COPYDATASTRUCT cd = (Win32Helper.COPYDATASTRUCT)Marshal.PtrToStructure(msg.LParam, typeof(Win32Helper.COPYDATASTRUCT));
@@ -576,31 +576,35 @@ namespace telrorix.AddIn.Monitor
             {
                 switch (state)
                 {
-                    case SyncState.NONE:
-                    case SyncState.READY:
-                    case SyncState.OPEN_FILE:
-                    case SyncState.PODPIS_PIN_MENU_CONFIRM:
-                    case SyncState.MULTIPRINT_CLEANUP_ERROR:
-                    case SyncState.MULTIPRINT_READY:
+                    case SyncState.START:
+                    case SyncState.BEZCZYNNOSC:
+                    case SyncState.OTWIERANIE_DOKUMENTU:
+                    case SyncState.MONITOROWANIE_ZMIAN_DOKUMENTU:
+                    case SyncState.KONCZENIE_PROGRAMU:
+                    case SyncState.SUKCES:
                         return Widoki.PUSTE;
-                    case SyncState.OPEN_DOWNLOAD:
-                    case SyncState.PODPIS_OPROGRAMOWANIE:
+                    case SyncState.SCIAGANIE_DOKUMENTU:
+                    case SyncState.PODPIS_INVOKE:
+                    case SyncState.PODPIS_POBIERANIE_DANYCH:
+                    case SyncState.PODPIS_PRZYGOTOWANIE:
+                    case SyncState.PODPIS_SKLADANIE:
+                    case SyncState.PODPIS_WYSLANIE:
                         return Widoki.PROGRESS;
-                    case SyncState.OPEN_SPRAWDZ_DANE:
-                    case SyncState.OPEN_DECYZJA_PODPIS:
-                    case SyncState.OPEN_UPLOAD:
-                    case SyncState.OPEN_ZAPIS_SPYTANIE:
-                    case SyncState.OPEN_POBIERZNOWY:
-                    case SyncState.OPEN_ZAPIS:
+                    case SyncState.POBIERANIE_INFORMACJI_O_DOKUMENCIE:
+                    case SyncState.POROWNYWANIE_DOKUMENTOW:
+                    case SyncState.WYSYLANIE_DOKUMENTU:
+                    case SyncState.WYCHWYCONO_ZMIANE_DOKUMENTU:
+                    case SyncState.TWORZENIE_MIEJSCA_NA_DOKUMENT:
+                    case SyncState.ZAPIS_DOKUMENTU:
                         return Widoki.INFO;
-                    case SyncState.ERROR:
+                    case SyncState.BLAD:
                         return Widoki.ERROR;
-                    case SyncState.PRINT_MSG:
-                    case SyncState.PRINT:
+                    case SyncState.POBIERANIE_INFORMACJI_DRUKOWANIE_ETYKIET:
+                    case SyncState.DRUKOWANIE_ETYKIET:
                         return Widoki.PRINT;
-                    case SyncState.MULTIPRINT_MSG_CONFIRM_CERT:
+                    case SyncState.WYBOR:
                         return Widoki.WYBOR;
-                    case SyncState.MULTIPRINT_MSG_ENTER_PIN:
+                    case SyncState.WYBOR_PIN:
                         return Widoki.WYBOR_PIN;
                     
                 }
@@ -773,7 +777,7 @@ namespace telrorix.AddIn.Monitor
                     isError = true;
                         ShowBalloonTip(txt);
 
-                    SetState(SyncState.ERROR);
+                    SetState(SyncState.BLAD);
                     // The message text is filled in only after SetState, because switching to the
                     // ERROR tab clears txtErrorMsg in SafeSetWidok. Reversing these two lines
                     // would leave the error tab empty.

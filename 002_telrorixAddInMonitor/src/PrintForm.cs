@@ -1,7 +1,6 @@
 using telrorix.AddIn.Core;
 using telrorix.AddIn.Core.Data;
 using telrorix.AddIn.Core.Enums;
-using telrorix.AddIn.Core.Messages;
 using NLog;
 using System;
 using System.Collections.Generic;

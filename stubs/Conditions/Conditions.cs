@@ -25,7 +25,7 @@ namespace Conditions
             _fail = fail;
         }
 
-        internal ConditionValidator<T> Check(bool condition, string message)
+        private ConditionValidator<T> Check(bool condition, string message)
         {
             if (!condition)
             {
@@ -33,21 +33,20 @@ namespace Conditions
             }
             return this;
         }
+
+        public ConditionValidator<T> IsNotNull(string message) => Check(Value != null, message);
+
+        public ConditionValidator<T> IsNotNullOrEmpty(string message) => Check(!string.IsNullOrEmpty(Value as string), message);
+
+        public ConditionValidator<T> IsTrue(string message) => Check(Equals(Value, true), message);
+
+        public ConditionValidator<T> IsFalse(string message) => Check(Equals(Value, false), message);
     }
 
     public static class ValidatorExtensions
     {
-        public static ConditionValidator<T> IsNotNull<T>(this ConditionValidator<T> validator, string message) =>
-            validator.Check(validator.Value != null, message);
-
-        public static ConditionValidator<string> IsNotNullOrEmpty(this ConditionValidator<string> validator, string message) =>
-            validator.Check(!string.IsNullOrEmpty(validator.Value), message);
-
-        public static ConditionValidator<bool> IsTrue(this ConditionValidator<bool> validator, string message) =>
-            validator.Check(validator.Value, message);
-
-        public static ConditionValidator<bool> IsFalse(this ConditionValidator<bool> validator, string message) =>
-            validator.Check(!validator.Value, message);
+        public static ConditionValidator<T> IsNotNull<T>(ConditionValidator<T> validator, string message) =>
+            validator.IsNotNull(message);
     }
 
     public class PreconditionException : ArgumentException

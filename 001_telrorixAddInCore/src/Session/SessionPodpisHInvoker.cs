@@ -225,8 +225,7 @@ namespace telrorix.AddIn.Core.Session
                 // --- status ---
                 SetSyncState(SyncState.PODPIS_POBIERANIE_DANYCH);
 
-                // The count is fixed at 2 and no server request is made here.
-                result = 2;
+                result = telrorix.AddInIloscPodpisow(new addin.proxy.AddInPodpisDaneRequest()).Ilosc;
 
                 #endregion get info from server
             }

@@ -2,13 +2,11 @@ using System;
 using System.Xml;
 using Autofac;
 using telrorix.AddIn.Core.Data;
-using telrorix.AddIn.Core.Config;
 using telrorix.AddIn.Core.InterProcess;
 using System.IO;
 using telrorix.AddIn.Core.Utils;
 using telrorix.AddIn.Core.Service;
 using Conditions;
-using telrorix.AddIn.Core.Session.Interface;
 using telrorix.AddIn.Core.Signature;
 
 namespace telrorix.AddIn.Core.Session

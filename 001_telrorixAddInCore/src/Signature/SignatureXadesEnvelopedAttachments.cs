@@ -53,5 +53,26 @@ namespace telrorix.AddIn.Core.Signature
             dcX509SignOperationHandler.Dispose();
             dcStandardServer.Dispose();
         }
+
+        protected override void MakeSignature(TElX509Certificate certificate)
+        {
+            MemoryStream inputStream = InputData.FileByteStream;
+            TElDCStandardServer dcStandardServer = new TElDCStandardServer();
+            TElDCX509SignOperationHandler dcX509SignOperationHandler = new TElDCX509SignOperationHandler{CertStorage = new TElMemoryCertStorage()};
+            dcX509SignOperationHandler.CertStorage.Add(certificate, true);
+            dcStandardServer.AddOperationHandler(dcX509SignOperationHandler);
+            MemoryStream resultStream = new MemoryStream();
+            dcStandardServer.Process(inputStream, resultStream, SBDCXMLEnc.__Global.DCXMLEncoding(), SBDCXMLEnc.__Global.DCXMLEncoding());
+
+            TElDCAsyncState asyncState = new TElDCAsyncState();
+            resultStream.Position = 0;
+            asyncState.LoadFromStream(resultStream, SBDCXMLEnc.__Global.DCXMLEncoding());
+
+            MemoryStream postSignedStream = new MemoryStream();
+            asyncState.SaveToStream(postSignedStream, SBDCXMLEnc.__Global.DCXMLEncoding());
+            postSignedState = postSignedStream.ToArray();
+            dcX509SignOperationHandler.Dispose();
+            dcStandardServer.Dispose();
+        }
     }
 }
