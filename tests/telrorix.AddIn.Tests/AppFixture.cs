@@ -1,0 +1,67 @@
+using Autofac;
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using telrorix.AddIn.Core;
+using telrorix.AddIn.Monitor;
+using Xunit;
+
+namespace telrorix.AddIn.Tests
+{
+    /// <summary>
+    /// The program as it starts: Program.Main on its own STA thread, with the tray window as
+    /// IMonitor, and the server stand-in; links then go to the SessionManager as the window hands
+    /// them on.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        public ServerFixture Server { get; } = new ServerFixture();
+        public MainForm Form { get; }
+
+        public AppFixture()
+        {
+            var ui = new Thread(() => Program.Main(new string[0])) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(Wait(() => ContainerManager.IsInitialized, 20000));
+            Form = (MainForm)ContainerManager.Container.Resolve<IMonitor>();
+            Assert.True(Wait(() => Form.IsHandleCreated, 20000));
+        }
+
+        public SessionManager Sessions => ContainerManager.Container.Resolve<SessionManager>();
+
+        public void Start(string link) => Sessions.StartSession(new[] { link });
+
+        /// <summary>
+        /// A private control of the window, read on its own thread.
+        /// </summary>
+        public T OnForm<T>(string control, Func<Control, T> read)
+        {
+            var c = (Control)typeof(MainForm).GetField(control, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return (T)Form.Invoke(new Func<T>(() => read(c)));
+        }
+
+        public int Tab => OnForm("tabWidoki", c => ((TabControl)c).SelectedIndex);
+        public string ErrorText => OnForm("txtErrorMsg", c => c.Text);
+
+        public static bool Wait(Func<bool> condition, int ms = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        public void Dispose() => Server.Dispose();
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}
