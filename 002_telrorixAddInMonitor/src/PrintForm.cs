@@ -155,8 +155,8 @@ namespace telrorix.AddIn.Monitor
                 {
                     var job = jobs.FirstOrDefault(s => s.JobId == pj.JobId);
                     var ucpe = new ucPrintElement();
-                    ucpe.PrintFile = job.FileTitle;
-                    ucpe.PrintStatus = job.Status.ToString();
+                    ucpe.PrintFile = pj.FileTitle;
+                    ucpe.PrintStatus = pj.Status.ToString();
                     ucpe.Tag = job.JobId;
                     ucpe.Name = job.JobId.ToString();
 

@@ -1,5 +1,7 @@
 using Autofac;
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,15 +19,26 @@ namespace telrorix.AddIn.Tests
     public sealed class AppFixture : IDisposable
     {
         public ServerFixture Server { get; } = new ServerFixture();
-        public MainForm Form { get; }
+        public MainForm Form => (MainForm)ContainerManager.Container.Resolve<IMonitor>();
 
         public AppFixture()
         {
+            Run();
+        }
+
+        /// <summary>
+        /// Starts the program unless it runs; a test that exits it leaves the next one a new run.
+        /// </summary>
+        public void Run()
+        {
+            if (ContainerManager.IsInitialized)
+            {
+                return;
+            }
             var ui = new Thread(() => Program.Main(new string[0])) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(Wait(() => ContainerManager.IsInitialized, 20000));
-            Form = (MainForm)ContainerManager.Container.Resolve<IMonitor>();
             Assert.True(Wait(() => Form.IsHandleCreated, 20000));
         }
 
@@ -45,6 +58,17 @@ namespace telrorix.AddIn.Tests
         public int Tab => OnForm("tabWidoki", c => ((TabControl)c).SelectedIndex);
         public string ErrorText => OnForm("txtErrorMsg", c => c.Text);
 
+        /// <summary>
+        /// The line the shell stand-ins (stubs/Shell) recorded for a start that names the text.
+        /// </summary>
+        public static string ShellStart(string text)
+        {
+            var log = Environment.GetEnvironmentVariable("TELRORIX_SHELL_LOG") ?? "/tmp/telrorix-shell.log";
+            string line = null;
+            Wait(() => (line = File.Exists(log) ? File.ReadAllLines(log).LastOrDefault(l => l.Contains(text)) : null) != null);
+            return line;
+        }
+
         public static bool Wait(Func<bool> condition, int ms = 15000)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
@@ -59,7 +83,14 @@ namespace telrorix.AddIn.Tests
             return true;
         }
 
-        public void Dispose() => Server.Dispose();
+        public void Dispose()
+        {
+            if (ContainerManager.IsInitialized)
+            {
+                Form.CloseUI();
+            }
+            Server.Dispose();
+        }
     }
 
     [CollectionDefinition("app")]
