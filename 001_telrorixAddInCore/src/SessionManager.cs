@@ -11,13 +11,14 @@ namespace telrorix.AddIn.Core
 {
     /// <summary>
     /// Starts one session per telrorix link, each in its own lifetime scope and on its own STA
-    /// thread, hands messages to the running sessions and tells when the application may exit.
+    /// thread, hands messages to the running sessions and tells when the application may exit;
+    /// the sessions still running end with the container.
     /// </summary>
-    public class SessionManager
+    public class SessionManager : IDisposable
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
         private readonly ILifetimeScope _container;
-        private readonly HashSet<SessionBase> _sessions = new HashSet<SessionBase>();
+        private readonly List<SessionBase> _sessions = new List<SessionBase>();
 
         public SessionManager(ILifetimeScope container)
         {
@@ -95,14 +96,17 @@ namespace telrorix.AddIn.Core
 
         public void SendMessage(string msg)
         {
-            SessionBase[] sessions;
-            lock (_sessions)
-            {
-                sessions = _sessions.ToArray();
-            }
-            foreach (var session in sessions)
+            foreach (var session in Sessions())
             {
                 session.OnMessage(msg);
+            }
+        }
+
+        private SessionBase[] Sessions()
+        {
+            lock (_sessions)
+            {
+                return _sessions.ToArray();
             }
         }
 
@@ -131,6 +135,14 @@ namespace telrorix.AddIn.Core
             {
                 OnUnlockedSessions = null;
                 onUnlocked();
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var session in Sessions())
+            {
+                CloseSession(session, true);
             }
         }
     }

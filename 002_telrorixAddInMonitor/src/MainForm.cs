@@ -471,8 +471,12 @@ namespace telrorix.AddIn.Monitor
                     WindowState = FormWindowState.Minimized;
                 }
                 // Processes pending window messages, including repaint, before returning. Other
-                // handlers may run re-entrantly at this point.
-                Application.DoEvents();
+                // handlers may run re-entrantly at this point. Not once CloseUI has run (from the
+                // VisibleChanged handler): Mono's DoEvents would take the quit message it posted.
+                if (icoTrayNotify != null)
+                {
+                    Application.DoEvents();
+                }
             }
             catch (Exception e)
             {

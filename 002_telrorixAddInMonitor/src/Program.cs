@@ -58,7 +58,11 @@ namespace telrorix.AddIn.Monitor
                 {
                     ContainerManager.Container.Resolve<SessionManager>().StartSession(args);
                 }
-                Application.Run(mainForm);
+                // An autoclose run may have closed its window already.
+                if (!mainForm.IsDisposed)
+                {
+                    Application.Run(mainForm);
+                }
             }
         }
 

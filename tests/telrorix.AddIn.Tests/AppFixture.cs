@@ -31,16 +31,25 @@ namespace telrorix.AddIn.Tests
         /// </summary>
         public void Run()
         {
-            if (ContainerManager.IsInitialized)
+            if (Running)
             {
                 return;
             }
-            var ui = new Thread(() => Program.Main(new string[0])) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
+            // An exit that found a session locked again leaves the container to the next run.
+            Assert.True(Wait(() => ContainerManager.Dispose() && !ContainerManager.IsInitialized));
+            _ui = new Thread(() => Program.Main(new string[0])) { IsBackground = true };
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
             Assert.True(Wait(() => ContainerManager.IsInitialized, 20000));
             Assert.True(Wait(() => Form.IsHandleCreated, 20000));
         }
+
+        private Thread _ui;
+
+        /// <summary>
+        /// True while the window's message loop runs.
+        /// </summary>
+        public bool Running => _ui != null && _ui.IsAlive;
 
         public SessionManager Sessions => ContainerManager.Container.Resolve<SessionManager>();
 
@@ -85,7 +94,7 @@ namespace telrorix.AddIn.Tests
 
         public void Dispose()
         {
-            if (ContainerManager.IsInitialized)
+            if (Running)
             {
                 Form.CloseUI();
             }

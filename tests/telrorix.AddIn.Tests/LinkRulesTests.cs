@@ -45,6 +45,28 @@ namespace telrorix.AddIn.Tests
         }
 
         [Fact]
+        public void SessionConfig_ReadsPositionsOptionsAndAutoclose_FromABrowsersLink()
+        {
+            var config = new telrorix.AddIn.Core.SessionConfig();
+            config.Load("telrorix:%5C%5Ctok1%5Chttp://127.0.0.1:1/proxy%5Ctok2%5Ca16%5Cautoclose%5C9%5C91024%5Cx1druk\"");
+
+            Assert.Equal(@"telrorix:\\tok1\http://127.0.0.1:1/proxy\tok2\a16\autoclose\9\91024\x1druk", config.TelrorixParam);
+            Assert.Equal("tok1", config.Auth);
+            Assert.Equal("http://127.0.0.1:1/proxy", config.ProxyUrl);
+            Assert.Equal("tok2", config.AuthPorownanie);
+            Assert.Equal(AddInModes.PODPIS_DOMAIN_HURT, config.Mode);
+            Assert.True(config.AutoExit);
+            Assert.Equal("druk", config.Xml);
+            Assert.Equal(64 * 1024, config.SaveChunkSize);
+
+            config = new telrorix.AddIn.Core.SessionConfig();
+            config.Load(@"telrorix:\\tok\url\\x1druk");
+            Assert.Equal(string.Empty, config.AuthPorownanie);
+            Assert.Equal(AddInModes.DEFAULT, config.Mode);
+            Assert.False(config.AutoExit);
+        }
+
+        [Fact]
         public void BrowserEncodedLink_IsTurnedBackIntoBackslashes()
         {
             Assert.Equal(@"telrorix:\\tok\url\a10", UrlHelper.UrlFilter(UrlHelper.HtmlEncode("telrorix:%5C%5Ctok%5Curl%5Ca10\"")));

@@ -81,7 +81,9 @@ namespace telrorix.AddIn.Tests
             {
                 // The log is a few lines, well within the pipe's buffer.
                 Assert.True(p.WaitForExit(30000));
-                Assert.Equal(1, p.ExitCode);
+                // CloseForm ends the process with code 1; Mono may instead abort while it shuts down
+                // from the worker thread.
+                Assert.NotEqual(0, p.ExitCode);
                 Assert.Contains("ServiceStack.LicenseException: This license is invalid", p.StandardOutput.ReadToEnd());
             }
             finally

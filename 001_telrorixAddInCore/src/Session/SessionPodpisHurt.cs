@@ -136,7 +136,7 @@ namespace telrorix.AddIn.Core.Session
                     SignatureInputDataAddInResponse inputs = new SignatureInputDataAddInResponse(signatureDetailRsponse);
                     if (signatureDetailRsponse.Tryb == 3)
                     {
-                        sign = new SignatureXadesEnvelopedCoSig(inputs, includeTimestampFromTSA);
+                        sign = new SignatureXadesEnvelopingCoSig(inputs, includeTimestampFromTSA);
                         Log.Trace("XAdES enveloping cosig");
                     }
                     else

@@ -173,7 +173,7 @@ namespace telrorix.AddIn.Core.Session
                     {
                         if (signatureDetailRsponse.Tryb == 3)
                         {
-                            sign = new SignatureXadesEnvelopedCoSig(signatureInputData, includeTimestampFromTSA);
+                            sign = new SignatureXadesEnvelopingCoSig(signatureInputData, includeTimestampFromTSA);
                             Log.Trace("XAdES enveloping cosig");
                         }
                         else
@@ -203,6 +203,7 @@ namespace telrorix.AddIn.Core.Session
                     // signing.
                     sign.TimeStampAuthoritySettingsCollection = Config.TimeStampAuthoritySettingsCollection;
                     sign.Sign(cert);
+                    sign.SignatureStream.Seek(0, System.IO.SeekOrigin.Begin);
 
                     Log.Trace("podpisano h2");
 

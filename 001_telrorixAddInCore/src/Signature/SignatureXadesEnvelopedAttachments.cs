@@ -33,8 +33,12 @@ namespace telrorix.AddIn.Core.Signature
         /// </summary>
         protected override void MakeSignature()
         {
+            MakeSignature(GetSignCert(InputData.CertyfikatUzytkownika));
+        }
+
+        protected override void MakeSignature(TElX509Certificate signCert)
+        {
             MemoryStream inputStream = InputData.FileByteStream;
-            TElX509Certificate signCert = GetSignCert(InputData.CertyfikatUzytkownika);
             TElDCStandardServer dcStandardServer = new TElDCStandardServer();
             TElDCX509SignOperationHandler dcX509SignOperationHandler = new TElDCX509SignOperationHandler{CertStorage = new TElMemoryCertStorage()};
             dcX509SignOperationHandler.CertStorage.Add(signCert, true);
@@ -44,27 +48,6 @@ namespace telrorix.AddIn.Core.Signature
             
             TElDCAsyncState asyncState = new TElDCAsyncState();
             // Rewinding is needed, since Process leaves the stream at the end of what it wrote.
-            resultStream.Position = 0;
-            asyncState.LoadFromStream(resultStream, SBDCXMLEnc.__Global.DCXMLEncoding());
-
-            MemoryStream postSignedStream = new MemoryStream();
-            asyncState.SaveToStream(postSignedStream, SBDCXMLEnc.__Global.DCXMLEncoding());
-            postSignedState = postSignedStream.ToArray();
-            dcX509SignOperationHandler.Dispose();
-            dcStandardServer.Dispose();
-        }
-
-        protected override void MakeSignature(TElX509Certificate certificate)
-        {
-            MemoryStream inputStream = InputData.FileByteStream;
-            TElDCStandardServer dcStandardServer = new TElDCStandardServer();
-            TElDCX509SignOperationHandler dcX509SignOperationHandler = new TElDCX509SignOperationHandler{CertStorage = new TElMemoryCertStorage()};
-            dcX509SignOperationHandler.CertStorage.Add(certificate, true);
-            dcStandardServer.AddOperationHandler(dcX509SignOperationHandler);
-            MemoryStream resultStream = new MemoryStream();
-            dcStandardServer.Process(inputStream, resultStream, SBDCXMLEnc.__Global.DCXMLEncoding(), SBDCXMLEnc.__Global.DCXMLEncoding());
-
-            TElDCAsyncState asyncState = new TElDCAsyncState();
             resultStream.Position = 0;
             asyncState.LoadFromStream(resultStream, SBDCXMLEnc.__Global.DCXMLEncoding());
 
