@@ -131,11 +131,17 @@ namespace TelrorixServer
 
         public AddInPodpisDaneResponse AddInPodpisHDane(AddInPodpisHDaneRequest request)
         {
-            var lot = folder.Lot(request.AuthToken);
-            var name = lot != null && request.nrDokumentu >= 0 && request.nrDokumentu < lot.Length ? lot[request.nrDokumentu] : null;
+            var name = LotDocument(request.AuthToken, request.nrDokumentu);
             var res = PodpisDane(request.AuthToken, name, name ?? request.AuthToken + "#" + request.nrDokumentu);
             Log("AddInPodpisHDane", request.AuthToken + "#" + request.nrDokumentu, res.Status);
             return res;
+        }
+
+        /// <summary>Document i of the lot the token names, or null.</summary>
+        string LotDocument(string token, int i)
+        {
+            var lot = folder.Lot(token);
+            return lot != null && i >= 0 && i < lot.Length ? lot[i] : null;
         }
 
         AddInUploadFileResponse StoreSigned(string name, string label, Stream stream)
@@ -162,8 +168,7 @@ namespace TelrorixServer
 
         public AddInUploadFileResponse AddInPodpisHUpload(AddInUploadFileHRequest request)
         {
-            var lot = folder.Lot(request.AuthToken);
-            var name = lot != null && request.nrDokumentu >= 0 && request.nrDokumentu < lot.Length ? lot[request.nrDokumentu] : null;
+            var name = LotDocument(request.AuthToken, request.nrDokumentu);
             var res = StoreSigned(name, name ?? request.AuthToken + "#" + request.nrDokumentu, request.FileByteStream);
             Log("AddInPodpisHUpload", request.AuthToken + "#" + request.nrDokumentu, res.Status);
             return res;
