@@ -147,6 +147,7 @@ namespace telrorix.AddIn.Monitor
                 // Result 1 reports the copy-data message as handled. It is set even when the
                 // payload was empty or processing threw.
                 msg.Result = new IntPtr(1);
+                return;
             }
             base.DefWndProc(ref msg);
         }
@@ -359,6 +360,7 @@ namespace telrorix.AddIn.Monitor
                                 img = null;
                             }
                         }
+                        icon?.Dispose();
                     }
                     catch (Exception e)
                     {

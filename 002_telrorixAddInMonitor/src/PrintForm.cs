@@ -85,6 +85,10 @@ namespace telrorix.AddIn.Monitor
                     lblNazwaDrukarki.Text = printerName;
                 }));
             }
+            else
+            {
+                lblNazwaDrukarki.Text = printerName;
+            }
         }
 
         public void AddJob(PrintJob pj)
@@ -112,6 +116,10 @@ namespace telrorix.AddIn.Monitor
                     {
                         flpPrint.Controls.Add(ucpe);
                     }));
+                }
+                else
+                {
+                    flpPrint.Controls.Add(ucpe);
                 }
             }
         }
@@ -141,7 +149,7 @@ namespace telrorix.AddIn.Monitor
                         // per id.
                         RemoveJobHelper(job.JobId);
                         flpPrint.Controls.Add(ucpe);
-                        jobs.Add(job);
+                        jobs.Add(j);
                     }));
                 }
             }
@@ -176,9 +184,9 @@ namespace telrorix.AddIn.Monitor
             {
                 if (InvokeRequired)
                 {
-                    Invoke(new MethodInvoker(delegate () {
-                        lock (mainLock)
-                        {
+                    lock (mainLock)
+                    {
+                        Invoke(new MethodInvoker(delegate () {
                             var job = jobs.FirstOrDefault(s => s.JobId == id);
                             // With searchAllChildren true, child controls with the same name also
                             // match. Only the first match gets focus.
@@ -187,8 +195,8 @@ namespace telrorix.AddIn.Monitor
                             {
                                 elements.FirstOrDefault().Focus();
                             }
-                        }
-                    }));
+                        }));
+                    }
                 }
             }
             catch (Exception ex)
@@ -233,6 +241,7 @@ namespace telrorix.AddIn.Monitor
                     foreach (var control in controlsToRemove)
                     {
                         flpPrint.Controls.Remove(control);
+                        control.Dispose();
                     }
 
                     jobs.Remove(item);
@@ -284,6 +293,10 @@ namespace telrorix.AddIn.Monitor
                 {
                     lblStatusDrukarki.Text = status;
                 }));
+            }
+            else
+            {
+                lblStatusDrukarki.Text = status;
             }
         }
     }
