@@ -58,8 +58,8 @@ namespace telrorix.AddIn.Core {
         }
 
         /// <summary>
-        /// Returns true when the container is gone or never existed; false means disposal is
-        /// deferred until sessions unlock.
+        /// Returns true when the container is gone or never existed; false means it is still there,
+        /// its disposal deferred until sessions unlock when a callback is given.
         /// </summary>
         public static bool Dispose(Action onCanExit = null) {
             if (Container != null) {
@@ -75,7 +75,7 @@ namespace telrorix.AddIn.Core {
                     return false;
                 }
             }
-            return true;
+            return Container == null;
         }
     }
 }

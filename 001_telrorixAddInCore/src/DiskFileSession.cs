@@ -95,12 +95,12 @@ namespace telrorix.AddIn.Core {
                 string dstFileName = GetValidFileName(dokument.DokumentNazwa);
                 string extension = string.Empty;
                 try {
-                    extension = Path.GetExtension(dstFileName);
+                    extension = Path.GetExtension(dstFileName).TrimStart('.');
                 }
                 catch {
                 }
-                // Path.GetExtension keeps the dot (".pdf"), the fallback does not ("pdf"); the
-                // value is only used below to build "{id}.{ext}".
+                // Both give the extension without its dot ("pdf"); the value is only used below
+                // to build "{id}.{ext}".
                 if (string.IsNullOrEmpty(extension)) {
                     extension = GetExtension(dstFileName);
                 }
@@ -299,7 +299,12 @@ namespace telrorix.AddIn.Core {
                     Log.Warn("duplicate already exists");
                 }
                 while (!File.Exists(FileDuplicatePath) && testCount-- > 0) {
-                    File.Copy(FilePath, FileDuplicatePath, true);
+                    try {
+                        File.Copy(FilePath, FileDuplicatePath, true);
+                    }
+                    catch (IOException ex) {
+                        Log.Warn(ex, "copy duplicate");
+                    }
                     if (!File.Exists(FileDuplicatePath) && testCount > 0) {
                         Thread.Sleep(Config.CreateDuplicateTestInterval);
                     }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace telrorix.AddIn.Tests
@@ -49,6 +50,45 @@ namespace telrorix.AddIn.Tests
             File.WriteAllText(local, "wersja 2");
             Thread.Sleep(3000);
             Assert.Equal(sent, File.GetLastWriteTimeUtc(remote));
+        }
+
+        [Fact]
+        public void Job1_SaveWhileTheEditorStillHoldsTheDocument_IsSentOnceItLetsGo()
+        {
+            var name = $"blokada{Guid.NewGuid():N}.txt";
+            var local = Open(name, "wersja 1");
+            var remote = Path.Combine(_app.Server.Folder, name);
+            using (var editor = new FileStream(local, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                var bytes = System.Text.Encoding.UTF8.GetBytes("wersja 2");
+                editor.Write(bytes, 0, bytes.Length);
+                editor.Flush();
+                // The change is seen; the first copy comes 300 ms after it (c300).
+                Assert.True(AppFixture.Wait(() => _app.OnForm("txtStan", c => c.Text) == "Weryfikacja zmian w dokumencie"));
+                Thread.Sleep(1000);
+            }
+            Assert.True(AppFixture.Wait(() => File.ReadAllText(remote) == "wersja 2"));
+        }
+
+        /// <summary>A package whose program is not the editor opens through the shell when .zipx has an open command.</summary>
+        [Fact]
+        public void Job1_PackageOfAnotherProgram_OpensThroughTheZipxCommand()
+        {
+            var assoc = Environment.GetEnvironmentVariable("TELRORIX_ASSOC");
+            Environment.SetEnvironmentVariable("TELRORIX_ASSOC", assoc.Replace("EAP.UI.exe", "open"));
+            Registry.ClassesRoot.CreateSubKey(@".zipx\shell\Open\Command").Close();
+            try
+            {
+                var name = $"pakiet{Guid.NewGuid():N}.zipx";
+                _app.Server.Document(name, new byte[] { 1 });
+                _app.Start(_app.Server.Link(name, "a10"));
+                Assert.StartsWith("open ", AppFixture.ShellStart(name));
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree(".zipx");
+                Environment.SetEnvironmentVariable("TELRORIX_ASSOC", assoc);
+            }
         }
 
         [Fact]

@@ -51,6 +51,24 @@ namespace telrorix.AddIn.Tests
             AssertSigned(3, FromStore(Podpis(Data(3))));
         }
 
+        /// <summary>A date the server leaves out means now.</summary>
+        [Fact]
+        public void Job6_MissingSigningDate_SignsAtTheCurrentTime()
+        {
+            var data = Data(10);
+            data.DataPodpisu = "";
+            AssertSigned(10, FromStore(Podpis(data)));
+        }
+
+        [Fact]
+        public void Job8_NoteCoSignatureNotInBase64_StopsAtDecoding()
+        {
+            var data = Data(3);
+            data.FileName = B64(U("notatka"));
+            data.FileByteStream = new MemoryStream(Out(Podpis(Data(2)), new SBX509.TElX509Certificate(Cert)));
+            Assert.IsType<FormatException>(Record.Exception(() => Out(Podpis(data))));
+        }
+
         /// <summary>
         /// SessionPodpisHurtV2 takes the token's certificate with the PIN and calls Sign(cert): Tryb 7 then takes
         /// SignatureXadesEnveloped's path (no ZIPX handling). The co-signature classes sign only through Sign(), so
@@ -195,6 +213,8 @@ namespace telrorix.AddIn.Tests
             Assert.Equal(tryb == 3 || tryb == 5 ? 2 : 1, signatures.Count);
             foreach (var s in signatures)
                 Assert.True(IsDetached(s) ? VerifiesDetached(s, doc) : Verifies(s), s.OuterXml);
+            if (tryb == 8)
+                Assert.DoesNotContain("xmldsig#sha1", U8(output));
             if (tryb != 4 && tryb != 5)
                 Assert.Contains(tryb == 8 ? B64(doc) : tryb == 1 ? "jaźń" : tryb == 7 ? "<tresc>x</tresc>" : U8(doc), U8(output));
         }

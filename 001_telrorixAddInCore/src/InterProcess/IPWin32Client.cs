@@ -48,12 +48,12 @@ namespace telrorix.AddIn.Core.InterProcess
                         var rezultat = Win32Helper.SendMessage(hwnd, Win32Helper.WM_COPY_DATA, IntPtr.Zero, ip);
 
                         Log.Trace("ip send {0}", rezultat);
-
-                        // --- free the allocated memory ---
-                        Marshal.FreeHGlobal(cds.lpData);
-                        Marshal.FreeCoTaskMem(ip);
                     }
                 }
+
+                // --- free the allocated memory ---
+                Marshal.FreeHGlobal(cds.lpData);
+                Marshal.FreeCoTaskMem(ip);
             }
             catch (Exception ex)
             {

@@ -52,14 +52,15 @@ namespace telrorix.AddIn.Core.InterProcess
         {
             Log.Trace("try start ip server");
 
-            // The handler window is created on a thread-pool thread, and Start returns before that
-            // window exists.
+            // The handler window is created on its own thread, which runs its message loop, and
+            // Start returns before that window exists.
             var task = System.Threading.Tasks.Task.Factory.StartNew(
                 () =>
                 {
                     Log.Trace("start ip server");
                     messageHandler = new MessageHandler(this);
-                });
+                    Application.Run();
+                }, System.Threading.Tasks.TaskCreationOptions.LongRunning);
         }
 
         /// <summary>
@@ -92,9 +93,8 @@ namespace telrorix.AddIn.Core.InterProcess
             public MessageHandler(IPWin32Server server)
             {
                 this.server = server;
-                // The window caption is the interface name IIPClient, and that caption is how the
-                // window is found.
-                CreateHandle(new CreateParams { Caption = typeof(IIPClient).Name });
+                // The window caption is the title IPWin32Client looks for.
+                CreateHandle(new CreateParams { Caption = Enums.Constants.TELRORIX_TITLE });
             }
 
             /// <summary>
@@ -119,6 +119,14 @@ namespace telrorix.AddIn.Core.InterProcess
 
                     // A result of 1 tells the sender the message was handled.
                     msg.Result = (IntPtr)1;
+                    return;
+                }
+                // WM_QUIT from Stop destroys the window and ends its message loop.
+                if (msg.Msg == Win32Helper.WM_QUIT)
+                {
+                    DestroyHandle();
+                    Application.ExitThread();
+                    return;
                 }
 
                 base.WndProc(ref msg);

@@ -19,8 +19,7 @@ namespace telrorix.AddIn.Core.NLog
         private void SendMessage(string msg)
         {
             // When no callback is set, messages are dropped.
-            if (OnMsgWriteCallback != null)
-                OnMsgWriteCallback(msg);
+            OnMsgWriteCallback?.Invoke(msg);
         }
 
         protected override void Write(LogEventInfo logEvent)

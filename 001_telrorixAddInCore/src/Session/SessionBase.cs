@@ -114,9 +114,9 @@ namespace telrorix.AddIn.Core.Session
 
         public virtual void OnMessage(string msg)
         {
-            // The check is case-insensitive, but Substring(4) assumes "pin." is at the very start;
-            // e.g. "PIN.1234" gives "1234".
-            if (msg.ToLower().Contains("pin."))
+            // The check is case-insensitive and "pin." must open the message; e.g. "PIN.1234"
+            // gives "1234".
+            if (msg.ToLower().StartsWith("pin."))
             {
                 currentPIN = msg.Substring(4);
             }
@@ -140,6 +140,10 @@ namespace telrorix.AddIn.Core.Session
             {
                 return String.Empty;
             }
+            finally
+            {
+                localKey.Close();
+            }
         }
 
         public bool WriteToRegistry(string KeyName, object Value)
@@ -148,8 +152,8 @@ namespace telrorix.AddIn.Core.Session
             {
                 // Writing under HKLM needs administrator rights; when it fails the method returns
                 // false.
-                var localKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Classes\\telrorix");
-                localKey.SetValue(KeyName.ToUpper(), Value);
+                using (var localKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Classes\\telrorix"))
+                    localKey.SetValue(KeyName.ToUpper(), Value);
                 return true;
             }
             catch(Exception)

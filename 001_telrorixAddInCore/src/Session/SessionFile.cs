@@ -17,7 +17,7 @@ namespace telrorix.AddIn.Core.Session
     public class SessionFile : SessionBase
     {
         [DllImport("shell32.dll", EntryPoint = "FindExecutable")]
-        private static extern long FindExecutable(
+        private static extern IntPtr FindExecutable(
            string lpFile, string lpDirectory, StringBuilder lpResult);
 
         public AddInSprawdzDaneResponse Dokument1Info { get; protected set; }
@@ -93,7 +93,7 @@ namespace telrorix.AddIn.Core.Session
                     Check.Ensure(Dokument2DiskSession.IsValid, "Zapisany dokument do porównania jest nieprawidłowy lub nie istnieje");
 
                     Log.Trace("before porownywanie");
-                    porownywanie_dokumentow(Dokument1DiskSession.FilePath, Dokument2DiskSession.FilePath);
+                    Check.Ensure(porownywanie_dokumentow(Dokument1DiskSession.FilePath, Dokument2DiskSession.FilePath), "Nie udało się uruchomić porównania dokumentów");
                     Log.Trace("after porownywanie");
 
                     Container.Resolve<IMonitor>().HideUI();
@@ -211,10 +211,12 @@ namespace telrorix.AddIn.Core.Session
                     if (process == null)
                     {
                         Log.Trace("open file - try reg");
-                        var regKey = Registry.ClassesRoot.OpenSubKey(".zipx\\shell\\Open\\Command", true);
+                        var regKey = Registry.ClassesRoot.OpenSubKey(".zipx\\shell\\Open\\Command", false);
+                        // A .zipx command means the shell opens the document with it.
+                        var zipxCommand = regKey != null;
                         if (regKey == null)
                         {
-                            regKey = Registry.ClassesRoot.OpenSubKey("Applications\\Legislator.exe\\shell\\open\\command", true);
+                            regKey = Registry.ClassesRoot.OpenSubKey("Applications\\Legislator.exe\\shell\\open\\command", false);
 
                             if (regKey != null)
                             {
@@ -252,19 +254,19 @@ namespace telrorix.AddIn.Core.Session
 
                         if (regKey == null)
                         {
-                            regKey = Registry.ClassesRoot.OpenSubKey("zipx_auto_file\\shell\\Open\\command", true);
+                            regKey = Registry.ClassesRoot.OpenSubKey("zipx_auto_file\\shell\\Open\\command", false);
                             if (regKey != null)
                             {
                                 var val = regKey.GetValue("", "value").ToString();
 
-                                string appPath2 = val.Replace("\"%1\"", "").Replace("\"", "").Replace("\\", "").Replace("Legislator.exe", "EAP.UI.exe");
+                                string appPath2 = val.Replace("\"%1\"", "").Replace("\"", "").TrimEnd(' ').Replace("Legislator.exe", "EAP.UI.exe");
 
                                 Log.Trace("open file from reg {0}", appPath2);
 
                                 Process.Start(appPath2, string.Format("-updater \"{0}\"", Dokument1DiskSession.FilePath));
                             }
                         }
-                        if (regKey == null)
+                        if (regKey == null || zipxCommand)
                         {
                             Log.Trace("open file - reg simple");
                             Process.Start(Dokument1DiskSession.FilePath);
@@ -318,7 +320,7 @@ namespace telrorix.AddIn.Core.Session
         static String FindExecutable(string path)
         {
             StringBuilder executable = new StringBuilder(1024);
-            if (FindExecutable(path, string.Empty, executable) < 32)
+            if (FindExecutable(path, string.Empty, executable).ToInt64() < 32)
             {
                 return string.Empty;
             }
@@ -512,6 +514,7 @@ namespace telrorix.AddIn.Core.Session
 
                 if (uploadResponse == null)
                 {
+                    uploadRequest.FileByteStream.Close();
                     OnError("Wystąpił problem z otrzymaniem potwierdzenia zaktualizowania dokumentu", false);
                     var duplicateDeletion = Dokument1DiskSession.DeleteDuplicateFile();
                     Log.Trace(() => $"duplicate deleted: {duplicateDeletion}");

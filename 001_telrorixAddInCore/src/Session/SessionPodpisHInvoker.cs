@@ -19,7 +19,7 @@ namespace telrorix.AddIn.Core.Session
     {
         /// <summary>
         /// The domain and its guid are static, so they are shared by every instance of this session
-        /// type. The guid lets a delayed unload tell whether a newer domain has started since.
+        /// type. The guid is renewed with each new domain.
         /// </summary>
         private static object _syncDomainLock = new object();
         private static Guid _lockGuid = Guid.NewGuid();
@@ -127,8 +127,6 @@ namespace telrorix.AddIn.Core.Session
             // The message is compared without regard to case.
             if (msg.ToLower() == "podpis.end")
             {
-                Guid tguid = _lockGuid;
-
                 AppDomain d = _podpisDomain;
                 // The domain reference is cleared at once, so a later ClosePodpis call without an
                 // argument does not unload this domain a second time.
@@ -140,10 +138,9 @@ namespace telrorix.AddIn.Core.Session
                     {
                         SystemThreading.Thread.Sleep(1500);
 
-                        // After 1.5 seconds the domain is unloaded only if the guid is unchanged,
-                        // meaning no new domain was created in the meantime.
-                        if (tguid == _lockGuid)
-                            ClosePodpis(d);
+                        // After 1.5 seconds this message's domain is unloaded; a domain created
+                        // in the meantime is another one and stays.
+                        ClosePodpis(d);
                     }
                     catch (Exception ex)
                     {

@@ -79,6 +79,7 @@ namespace telrorix.AddIn.Core.Session
                 for (int i = 0; i < size; i++)
                 {
                     addin.proxy.AddInPodpisDaneResponse signatureDetailRsponse = null;
+                    sign = null;
                     try
                     {
                         Log.Trace("pobieranie informacji do podpisu");
@@ -122,7 +123,7 @@ namespace telrorix.AddIn.Core.Session
                     // Mode values: 1 = XAdES enveloped over server XML, 2/3 = enveloping (3 is the
                     // co-signature), 4/5 = detached (co-signature when the server already holds a
                     // file), 6 = PAdES, 9 = PAdES with the graphic flag, 7/8 = ZIP-packaged XAdES.
-                    // Any other value leaves sign null, or keeps the previous document's signer.
+                    // Any other value leaves sign null.
                     if (signatureDetailRsponse.Tryb == 1)
                     {
                         SignatureXmlInputData signatureXmlInput = new SignatureXmlInputData(signatureDetailRsponse);
@@ -451,9 +452,9 @@ namespace telrorix.AddIn.Core.Session
 
         public override void OnMessage(string msg)
         {
-            // The check ignores case, but the PIN is taken as everything after the first four
-            // characters. That is correct only when "pin." sits at the very start of the message.
-            if (msg.ToLower().Contains("pin."))
+            // The check ignores case; the PIN is everything after "pin.", which must open the
+            // message.
+            if (msg.ToLower().StartsWith("pin."))
             {
                 var pin = msg.Substring(4);
                 SetSyncState(SyncState.PODPIS_POBIERANIE_DANYCH);

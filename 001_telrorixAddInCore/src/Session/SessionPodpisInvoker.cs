@@ -61,8 +61,7 @@ namespace telrorix.AddIn.Core.Session
                 {
                     _podpisDomain = AppDomain.CreateDomain(Guid.NewGuid().ToString());
 
-                    // A new guid makes any pending delayed unload from an older "podpis.end" skip
-                    // this newer domain.
+                    // Each new domain gets a new guid.
                     _lockGuid = Guid.NewGuid();
                 }
 
@@ -108,21 +107,18 @@ namespace telrorix.AddIn.Core.Session
         {
             if (msg.ToLower() == "podpis.end")
             {
-                Guid tguid = _lockGuid;
-
                 AppDomain d = _podpisDomain;
                 _podpisDomain = null;
 
-                // The unload is delayed 1.5 seconds and runs only if _lockGuid is unchanged, so
-                // that a domain started after this message is not unloaded.
+                // The unload of this message's domain is delayed 1.5 seconds; a domain started
+                // after this message is another one and is not unloaded.
                 SystemThreading.ThreadPool.QueueUserWorkItem(o =>
                 {
                     try
                     {
                         SystemThreading.Thread.Sleep(1500);
 
-                        if (tguid == _lockGuid)
-                            ClosePodpis(d);
+                        ClosePodpis(d);
                     }
                     catch (Exception ex)
                     {

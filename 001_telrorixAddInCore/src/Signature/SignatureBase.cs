@@ -167,11 +167,11 @@ namespace telrorix.AddIn.Core.Signature
 
                 if (BitConverter.ToString(certificate.SerialNumber).Replace("-", string.Empty).Equals(serial, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    DateTime dataPodpisu = DateTime.UtcNow;
+                    DateTime dataPodpisu;
                     
-                    // When parsing fails, TryParse sets the out value to DateTime.MinValue rather
-                    // than keeping UtcNow, so ValidFrom < dataPodpisu then fails.
-                    DateTime.TryParse(InputData.DataPodpisu, out dataPodpisu);
+                    // A date that is missing or does not parse means now.
+                    if (!DateTime.TryParse(InputData.DataPodpisu, out dataPodpisu))
+                        dataPodpisu = DateTime.UtcNow;
                     
                     Conditions.Condition.Ensures(certificate.ValidFrom < dataPodpisu).IsTrue("Certyfikat użytkownika nie jest jeszcze ważny");
                     Conditions.Condition.Ensures(certificate.ValidTo > dataPodpisu).IsTrue("Certyfikat użytkownika utracił ważność");
@@ -353,7 +353,7 @@ namespace telrorix.AddIn.Core.Signature
                         ret.Add(128 + cur / 128 / 128);
                     }
 
-                    ret.Add(128 + cur / 128);
+                    ret.Add(128 + cur / 128 % 128);
 
                     ret.Add(cur % 128);
                 }

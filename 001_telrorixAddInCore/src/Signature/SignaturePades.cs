@@ -296,6 +296,7 @@ namespace telrorix.AddIn.Core.Signature
 
         public override void Dispose()
         {
+            PdfComponent.Dispose();
             base.Dispose();
         }
     }
@@ -306,7 +307,7 @@ namespace telrorix.AddIn.Core.Signature
     /// </summary>
     public class SignaturePDF : SignatureData
     {
-        private TElPDFDocument _pdfDocument = new TElPDFDocument();
+        private TElPDFDocument _pdfDocument;
         private TElMemoryCertStorage _certStorage;
         private TElPDFAdvancedPublicKeySecurityHandler _keyHandler;
 

@@ -58,10 +58,10 @@ namespace telrorix.AddIn.Core.Signature
 
         protected void CreateSigner(SBX509.TElX509Certificate cert, short signatureType = SBXMLSec.Const.xstEnveloped)
         {
-            // If DataPodpisu fails to parse, TryParse sets signTime to DateTime.MinValue instead
-            // of keeping the UtcNow value.
-            var signTime = DateTime.UtcNow;
-            DateTime.TryParse(InputData.DataPodpisu, out signTime);
+            // If DataPodpisu fails to parse, the signing time is now.
+            DateTime signTime;
+            if (!DateTime.TryParse(InputData.DataPodpisu, out signTime))
+                signTime = DateTime.UtcNow;
 
             // Both bounds are strict, so a signing time exactly at ValidFrom or ValidTo is
             // rejected.

@@ -145,6 +145,8 @@ namespace telrorix.AddIn.Core.Signature
             XmlComponent.AddComponent(newReference);
             XmlComponent.Signer.References.Add(newReference);
 
+            XmlComponent.Signer.Signature.SignatureValue.ID = $"value_{guid}";
+
             SetUpIds();
             _xadesVerifier.AddCounterSignature(XmlComponent.Signer);
 

@@ -41,9 +41,9 @@ namespace telrorix.AddIn.Core.Signature
 
 
         /// <summary>
-        /// Loads the existing signature into the verifiers. If there is no document or no signature
-        /// it only logs, the verifier stays null, and MakeSignature then fails when it builds the
-        /// reference.
+        /// Loads the existing signature into the verifiers. If there is no document it only logs,
+        /// the verifier stays null, and MakeSignature then fails when it builds the reference; no
+        /// signature stops signing with "Brak elementu podpisu".
         /// </summary>
         void CreateCoXades()
         {
@@ -57,7 +57,7 @@ namespace telrorix.AddIn.Core.Signature
             if (signNode == null)
             {
                 Log.Warn("Brak elementu podpisu");
-                return;
+                Condition.Ensures(signNode).IsNotNull("Brak elementu podpisu");
             }
 
 

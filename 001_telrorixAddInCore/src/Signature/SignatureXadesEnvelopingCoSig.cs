@@ -58,8 +58,7 @@ namespace telrorix.AddIn.Core.Signature
                     using (var memStream = new MemoryStream())
                     {
                         // CopyTo reads from the current position, so the stream must be at its
-                        // start; if decoding fails, the error is only logged and the original
-                        // stream is kept.
+                        // start; if decoding fails, signing stops with the error.
                         InputData.FileByteStream.CopyTo(memStream);
                         memStream.Seek(0, SeekOrigin.Begin);
                         using (var reader = new StreamReader(memStream))
@@ -72,6 +71,7 @@ namespace telrorix.AddIn.Core.Signature
                 catch (Exception ex)
                 {
                     Log.Error(ex, "create over stream");
+                    throw;
                 }
             }
 
@@ -91,9 +91,10 @@ namespace telrorix.AddIn.Core.Signature
             catch (Exception ex)
             {
                 Log.Error(ex, "create over stream");
+                throw;
             }
 
-            // Runs with whatever FileByteStream holds at this point, decoded or not.
+            // Runs with the decoded FileByteStream.
             base.MakeSignature();
         }
     }

@@ -58,9 +58,8 @@ namespace telrorix.AddIn.Core.Signature
             var dateTime = xmlDocument.DocumentElement.SelectSingleNode("*[local-name()='metryka']/@*[local-name()='data']");
             if (dateTime != null)
             {
-                var now = DateTime.Now;
-                // Local time is written with a Z suffix, e.g. 2020-01-02T10:00:00Z even when the
-                // local offset is not zero.
+                var now = DateTime.UtcNow;
+                // UTC time is written with a Z suffix, e.g. 2020-01-02T10:00:00Z.
                 dateTime.Value = String.Format("{0}T{1}Z", now.ToString("yyyy-MM-dd"), now.ToString("HH:mm:ss"));
             }
 

@@ -51,12 +51,11 @@ namespace telrorix.AddIn.Core.Signature
             XmlComponent.AddComponent(document);
             XmlComponent.AddComponent(xmlObject);
 
-            // This reference uses DigestMethod 1, while the other references use 3; it also gets
-            // its own GUID-based ID for DataObjectFormat to point at.
+            // The reference gets its own GUID-based ID for DataObjectFormat to point at.
             var signatureReference = new SBXMLSec.TElXMLReference
             {
                 URI = string.Format("#{0}", id), //referencja do obiektu Object używając atrybutu URI
-                DigestMethod = 1,
+                DigestMethod = 3,
                 ID = string.Format("EZDPUW_{0}", System.Guid.NewGuid())
             };
 
@@ -122,7 +121,7 @@ namespace telrorix.AddIn.Core.Signature
             var signatureReference = new SBXMLSec.TElXMLReference
             {
                 URI = string.Format("#{0}", id), //referencja do obiektu Object używając atrybutu URI
-                DigestMethod = 1,
+                DigestMethod = 3,
                 ID = string.Format("EZDPUW_{0}", System.Guid.NewGuid())
             };
 

@@ -106,9 +106,9 @@ namespace telrorix.AddIn.Core.Utils
                 var type = typeof (TEnum);
                 Check.Ensure(type != typeof (Enum), "typeof(TEnum) == System.Enum");
                 Check.Ensure(type.IsEnum, string.Format("typeof({0}).IsEnum == false", type));
-                // Enum.GetValues can list one value twice when members share a number; the second
-                // Add throws, is logged, and the dictionary keeps the entries added before it.
-                foreach (TEnum value in Enum.GetValues(type).OfType<TEnum>().ToList())
+                // Enum.GetValues lists one value twice when members share a number; each value is
+                // added once.
+                foreach (TEnum value in Enum.GetValues(type).OfType<TEnum>().Distinct().ToList())
                     dict.Add(value, GetEnumDescription(value as Enum));
             }
             catch (Exception exc)

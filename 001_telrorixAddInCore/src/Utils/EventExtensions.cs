@@ -36,8 +36,7 @@ namespace telrorix.AddIn.Core.Utils
                 timer.Start();
                 timer.Enabled = true;
             });
-            // Handlers are never removed from this static dictionary, so each Debounce call keeps
-            // its timer and closure alive.
+            // DisposeDebouncers removes the handler and its timer from this static dictionary.
             _debounceTimers.Add(eventHandler, timer);
             return eventHandler;
         }
@@ -55,6 +54,7 @@ namespace telrorix.AddIn.Core.Utils
                     timer.Enabled = false;
                     timer.Dispose();
                 }
+                _debounceTimers.Remove(handler);
             }
         }
     }
