@@ -22,7 +22,7 @@ namespace telrorix.AddIn.Monitor
 {
     public partial class MainForm : Form, IMonitor
     {
-        private static readonly Logger Log = LogManager.GetLogger("telrorix.AddIn.Monitor.MainForn");
+        private static readonly Logger Log = LogManager.GetLogger(Constants.Log.MainForm);
         private SyncState _lastSyncState = SyncState.START;
         private String TitleParam = String.Empty;
         StringBuilder _sbLog = new StringBuilder();
@@ -39,7 +39,7 @@ namespace telrorix.AddIn.Monitor
             InitializeComponent();
             // This handler runs on every visibility change, both show and hide. It closes the
             // application only when the session has AutoExit set and an error is pending.
-            VisibleChanged += new System.EventHandler(MainForm_FormClosed);
+            VisibleChanged += new System.EventHandler(MainForm_VisibleChanged);
 
             try
             {
@@ -58,8 +58,6 @@ namespace telrorix.AddIn.Monitor
             {
                
                 StartPosition = FormStartPosition.Manual;
-                Int32 screenX = Screen.PrimaryScreen.Bounds.Height;
-                Int32 screenY = Screen.PrimaryScreen.Bounds.Width;
                 Rectangle workingRectangle = Screen.PrimaryScreen.WorkingArea;
                 // Places the window in the bottom-right corner of the primary screen's working
                 // area.
@@ -82,9 +80,8 @@ namespace telrorix.AddIn.Monitor
                 // EXIT is added last so it sits at the bottom of the tray menu.
                 menuTrayNotify.Items.Add(menuItemEXIT);
 
-                // Index 3 is the empty view (Widoki.PUSTE).
-                if (tabWidoki.TabCount > 3) {
-                    tabWidoki.SelectedIndex = 3;
+                if (tabWidoki.TabCount > (int)Widoki.PUSTE) {
+                    tabWidoki.SelectedIndex = (int)Widoki.PUSTE;
                 }
 
             }
@@ -95,7 +92,7 @@ namespace telrorix.AddIn.Monitor
             SetState(SyncState.START);
         }
 
-        private void MainForm_FormClosed(object sender, EventArgs e)
+        private void MainForm_VisibleChanged(object sender, EventArgs e)
         {
             // A null tray icon means CloseUI has already run, so nothing is torn down a second
             // time.
@@ -375,15 +372,14 @@ namespace telrorix.AddIn.Monitor
             }
         }
 
-        private void SafeOnStanChanged(SyncState stanPoprzedni)
+        private void SafeOnStanChanged(SyncState stanAktualny)
         {
             try
             {
-                _lastSyncState = stanPoprzedni;
+                _lastSyncState = stanAktualny;
                 // Every state change makes the form visible before choosing the tab for that
                 // state.
                 SetVisible(true);
-                var stanAktualny = _lastSyncState;
                 txtStan.Text = EnumHelper.GetEnumDescription(stanAktualny);
                 Widoki widok = GetWidokByState(stanAktualny);
                 SetWidok(widok);
@@ -508,17 +504,16 @@ namespace telrorix.AddIn.Monitor
         {
             try
             {
-                int a = (int)widok;
-                int b = tabWidoki.SelectedIndex;
+                int index = (int)widok;
                 // Returns false when the tab is already selected. This lets SafeSetWidok reset the
                 // controls only on a real switch, so repeated progress updates do not zero the
                 // bar. It also returns true after a logged exception.
-                if (b == a)
+                if (tabWidoki.SelectedIndex == index)
                 {
                     return false;
                 } else
                 {
-                    tabWidoki.SelectedIndex = a;
+                    tabWidoki.SelectedIndex = index;
                 }
             }
             catch (Exception e)
@@ -641,7 +636,7 @@ namespace telrorix.AddIn.Monitor
             }
         }
 
-        #region IMessenger Members
+        #region IMonitor Members
         public void OnLogMsg(String txt)
         {
             try
@@ -826,7 +821,6 @@ namespace telrorix.AddIn.Monitor
                 {
                     return;
                 }
-                int selectedIndex = tabWidoki.SelectedIndex;
                 labelNazwaDokumenu.Text = doc.DokumentNazwa;
 
                 lblInfoFileName.Text = doc.DokumentNazwa;

@@ -96,18 +96,17 @@ namespace telrorix.AddIn.Monitor
             lock (mainLock)
             {
                 Log.Warn("Add job" + pj.JobId);
-                var p = pj;
-                jobs.Add(p);
+                jobs.Add(pj);
                 var ucpe = new ucPrintElement();
-                ucpe.PrintFile = p.FileTitle;
-                ucpe.PrintStatus = p.Status.ToString();
-                ucpe.Tag = p.JobId;
+                ucpe.PrintFile = pj.FileTitle;
+                ucpe.PrintStatus = pj.Status.ToString();
+                ucpe.Tag = pj.JobId;
                 // The job id as text is the lookup key: RemoveJobHelper and Focus find the element
                 // with Controls.Find on this name.
-                ucpe.Name = p.JobId.ToString();
-                if (p.ico != null)
+                ucpe.Name = pj.JobId.ToString();
+                if (pj.ico != null)
                 {
-                    ucpe.ico = p.ico;
+                    ucpe.ico = pj.ico;
                 }
 
                 if (InvokeRequired)
@@ -124,16 +123,16 @@ namespace telrorix.AddIn.Monitor
             }
         }
 
-        public void ChangeStatus(Guid g, MultiPrintStatus status)
+        public void ChangeStatus(Guid id, MultiPrintStatus status)
         {
             if (InvokeRequired)
             {
                 lock (mainLock)
                 {
-                    var job = jobs.FirstOrDefault(s => s.JobId == g);
+                    var job = jobs.FirstOrDefault(s => s.JobId == id);
                     // The new element keeps the stored path and title and takes only the new
                     // status. With an unknown id, job is null and this line throws.
-                    var j = new PrintJob() { JobId = g, Status = status, FilePath = job.FilePath, FileTitle = job.FileTitle };
+                    var j = new PrintJob() { JobId = id, Status = status, FilePath = job.FilePath, FileTitle = job.FileTitle };
 
                     var ucpe = new ucPrintElement();
                     ucpe.PrintFile = j.FileTitle;
@@ -220,11 +219,11 @@ namespace telrorix.AddIn.Monitor
         /// Touches flpPrint.Controls, so it must run on the UI thread. Any exception is logged and
         /// reported as false.
         /// </summary>
-        public bool RemoveJobHelper(Guid g)
+        public bool RemoveJobHelper(Guid id)
         {
             try
             {
-                var current = jobs.Where(s => s.JobId == g);
+                var current = jobs.Where(s => s.JobId == id);
                 List<Control> controlsToRemove = new List<Control>();
                 // current is a lazy query over jobs, so every Remove shrinks it. Counting down
                 // keeps the lower indices valid: with two matches, i=1 removes the second, then
@@ -256,7 +255,7 @@ namespace telrorix.AddIn.Monitor
             }
         }
 
-        public bool RemoveJob(Guid g)
+        public bool RemoveJob(Guid id)
         {
             if (InvokeRequired)
             {
@@ -267,14 +266,14 @@ namespace telrorix.AddIn.Monitor
                     {
                         // Invoke blocks until the delegate has run, so ret holds the result by the
                         // return below.
-                        ret = RemoveJobHelper(g);
+                        ret = RemoveJobHelper(id);
                     }));
                 };
                 return ret;
             }
             else
             {
-                return RemoveJobHelper(g);
+                return RemoveJobHelper(id);
             }
         }
 
