@@ -51,7 +51,7 @@ namespace telrorix.AddIn.Core {
                 Log.Debug("disk session init");
                 string tempDirPath = string.Empty;
                 tempDirPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                tempDirPath = Path.Combine(tempDirPath, "Temp", "ezdpuw");
+                tempDirPath = Path.Combine(tempDirPath, "Temp", Constants.Path.TELRORIX_TEMP);
                 try {
                     // A user-level TEMPEZDPUW overrides the local app data base; a failed read
                     // keeps the default.
@@ -70,8 +70,8 @@ namespace telrorix.AddIn.Core {
                     DirPath = dstDirPath;
                 }
                 else {
-                    tempDirPath = Environment.GetEnvironmentVariable("TEMP");
-                    tempDirPath = Path.Combine(tempDirPath, "ezdpuw");
+                    tempDirPath = Environment.GetEnvironmentVariable(Constants.Path.WINDOWS_ENV);
+                    tempDirPath = Path.Combine(tempDirPath, Constants.Path.TELRORIX_TEMP);
                     dstDirPath = TryCreateDstDir(tempDirPath, 2);
                 }
                 if (Directory.Exists(dstDirPath)) {
@@ -79,7 +79,7 @@ namespace telrorix.AddIn.Core {
                 }
                 else {
                     tempDirPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                    tempDirPath = Path.Combine(tempDirPath, "ezdpuw");
+                    tempDirPath = Path.Combine(tempDirPath, Constants.Path.TELRORIX_TEMP);
                     dstDirPath = TryCreateDstDir(tempDirPath, 3);
                 }
                 if (Directory.Exists(dstDirPath)) {
@@ -145,23 +145,22 @@ namespace telrorix.AddIn.Core {
 
         /// <summary>
         /// The name is the current time to the millisecond, e.g. "20240101120000123", so each try
-        /// usually gets a fresh folder; the counter c only tags log lines.
+        /// usually gets a fresh folder; the attempt number only tags log lines.
         /// </summary>
-        private string TryCreateDstDir(string dirBasePath, int c) {
+        private string TryCreateDstDir(string dirBasePath, int attempt) {
             try {
                 string dirName = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 string dirPath = Path.Combine(dirBasePath, dirName);
                 EnsureDir(dirPath);
-                Log.Debug("try temp dir #{2} {1} {0}", dirPath, Directory.Exists(dirPath), c);
+                Log.Debug("try temp dir #{2} {1} {0}", dirPath, Directory.Exists(dirPath), attempt);
                 if (!Directory.Exists(dirPath)) {
                     Log.Debug("temp dir not exists");
                     return string.Empty;
                 }
-                string path = new DirectoryInfo(dirPath).FullName;
                 return dirPath;
             }
             catch (Exception ex) {
-                Log.Error(ex, "try temp dir #{1} {0}", dirBasePath, c);
+                Log.Error(ex, "try temp dir #{1} {0}", dirBasePath, attempt);
             }
             return string.Empty;
         }
@@ -170,20 +169,19 @@ namespace telrorix.AddIn.Core {
         /// Succeeds only when the file did not exist yet and is created empty here; an existing
         /// name yields empty.
         /// </summary>
-        private string TryCreateDstPath(string fileName, string dirBasePath, int c) {
+        private string TryCreateDstPath(string fileName, string dirBasePath, int attempt) {
             try {
                 string testPath = Path.Combine(dirBasePath, fileName);
                 if (!File.Exists(testPath)) {
-                    Log.Trace("try temp file #{1} {0}", testPath, c);
+                    Log.Trace("try temp file #{1} {0}", testPath, attempt);
                     File.Create(testPath).Dispose();
                     if (File.Exists(testPath)) {
-                        string path = new FileInfo(testPath).FullName;
                         return testPath;
                     }
                 }
             }
             catch (Exception ex) {
-                Log.Error(ex, "try temp file #{1} {0}", fileName, c);
+                Log.Error(ex, "try temp file #{1} {0}", fileName, attempt);
             }
             return string.Empty;
         }
@@ -277,10 +275,10 @@ namespace telrorix.AddIn.Core {
                 Log.Trace(() => "file set read-only");
                 // Replaces all attributes, so anything else set on the file is dropped.
                 File.SetAttributes(FilePath, FileAttributes.ReadOnly | FileAttributes.Archive);
-                var fats = File.GetAttributes(FilePath);
-                bool isReadOnly = (fats & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
-                bool isArchive = (fats & FileAttributes.Archive) == FileAttributes.Archive;
-                Log.Trace(() => $"file atts {fats} {isReadOnly} {isArchive}");
+                var attributes = File.GetAttributes(FilePath);
+                bool isReadOnly = (attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
+                bool isArchive = (attributes & FileAttributes.Archive) == FileAttributes.Archive;
+                Log.Trace(() => $"file atts {attributes} {isReadOnly} {isArchive}");
             }
             catch (Exception ex) {
                 Log.Error(ex, "file set read-only");

@@ -21,7 +21,7 @@ namespace telrorix.AddIn.Core
         public IPrintForm MainPrintForm { get; set; }
 
 
-        Dictionary<long, Guid> init_list_ofFiles = new Dictionary<long, Guid>();
+        Dictionary<long, Guid> jobIdsByAttachment = new Dictionary<long, Guid>();
 
         private static object mainLock = new Object();
 
@@ -31,7 +31,7 @@ namespace telrorix.AddIn.Core
         {
             MainPrintForm = pf;
         }
-        SyncReplyClient src;
+        SyncReplyClient syncReplyClient;
         IClientChannel innerChannel;
         OperationContextScope contextScope;
         /// <summary>
@@ -71,11 +71,11 @@ namespace telrorix.AddIn.Core
                 var argumentVar = argument.Split(new string[] { "%5C", "\\", "////" }, StringSplitOptions.RemoveEmptyEntries);
                 Token = argumentVar[1];
                 ApiUrl = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(argumentVar[2]));
-                src = new SyncReplyClient(new System.ServiceModel.BasicHttpBinding() { MaxReceivedMessageSize = 2147483647, HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard }, new EndpointAddress(string.Format("{0}{1}", ApiUrl.Replace("soap11", ""), ApiUrl.EndsWith("/") ? "soap11" : "/soap11")));
+                syncReplyClient = new SyncReplyClient(new System.ServiceModel.BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard }, new EndpointAddress(string.Format("{0}{1}", ApiUrl.Replace("soap11", ""), ApiUrl.EndsWith("/") ? "soap11" : "/soap11")));
 
                 MainPrintForm.Messege = string.Format("Pobieranie danych o plikach w koszulce:{0}", Token);
-                var pfile = src.AddinPobierzIdentyfikatoryDokumentowDoDruku(new AddinPobierzIdentyfikatoryDokumentowDoDruku() { PrintToken = Token });
-                MainPrintForm.Messege = string.Format("Znaleziono:{0}", pfile.IdZalocznikow.Count());
+                var identyfikatory = syncReplyClient.AddinPobierzIdentyfikatoryDokumentowDoDruku(new AddinPobierzIdentyfikatoryDokumentowDoDruku() { PrintToken = Token });
+                MainPrintForm.Messege = string.Format("Znaleziono:{0}", identyfikatory.IdZalocznikow.Count());
                 string folderTemp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PF");
                 string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PF", Guid.NewGuid().ToString());
                 Log.Trace(string.Format("Path folder{0}", folderPath));
@@ -102,10 +102,10 @@ namespace telrorix.AddIn.Core
                     }
                 }
 
-                var nb = pfile?.IdZalocznikow?.Count() ?? 0;
+                var iloscZalacznikow = identyfikatory?.IdZalocznikow?.Count() ?? 0;
                 int licznik = 0;
                 int nDrukowaneError = 0;
-                foreach (var item in pfile.IdZalocznikow)
+                foreach (var item in identyfikatory.IdZalocznikow)
                 {
                     if (stopRun)
                     {
@@ -114,21 +114,21 @@ namespace telrorix.AddIn.Core
                     Log.Trace(string.Format("[MuPr] Add to print array{0}", item));
                     var jobId = Guid.NewGuid();
                     MainPrintForm.AddJob(new Data.PrintJob() { FilePath = string.Empty, FileTitle = string.Format("[{0}]Pobieranie załącznika Proszę czekać.", item), Status = MultiPrintStatus.Pobieranie, JobId = jobId });
-                    init_list_ofFiles.Add(item, jobId);
+                    jobIdsByAttachment.Add(item, jobId);
                 }
                 MainPrintForm.Messege = "";
-                foreach (int idZal in pfile.IdZalocznikow)
+                foreach (int idZal in identyfikatory.IdZalocznikow)
                 {
                     if (stopRun)
                     {
                         break;
                     }
-                    MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, nb, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
-                    var jobId = init_list_ofFiles.FirstOrDefault(x => x.Key == idZal).Value;
+                    MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, iloscZalacznikow, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
+                    var jobId = jobIdsByAttachment.FirstOrDefault(x => x.Key == idZal).Value;
                     MainPrintForm.RemoveJob(jobId);
                     MainPrintForm.AddJob(new Data.PrintJob() { FilePath = string.Empty, FileTitle = string.Format("[{0}] Pobieranie.", idZal), Status = MultiPrintStatus.Pobieranie, JobId = jobId });
                     MainPrintForm.Focus(jobId);
-                    var attach = src.AddinPobierzZalcznikDoDruku(new AddinPobierzZalcznikDoDruku() { PrintToken = Token, IdDokumentu = idZal });
+                    var attach = syncReplyClient.AddinPobierzZalcznikDoDruku(new AddinPobierzZalcznikDoDruku() { PrintToken = Token, IdDokumentu = idZal });
                     if (attach == null || attach.NazwaZalcznika == null || attach.Bytes == null)
                     {
                         MainPrintForm.RemoveJob(jobId);
@@ -145,7 +145,7 @@ namespace telrorix.AddIn.Core
                     MainPrintForm.Focus(jobId);
                     try
                     {
-                        Log.Trace(string.Format("Remove await job {0}", jobId) ?? string.Empty);
+                        Log.Trace(string.Format("Remove await job {0}", jobId));
                         Log.Trace(string.Format("MPF{0}", MainPrintForm) != null);
                         MainPrintForm.RemoveJob(jobId);
                         var printingJob = new Data.PrintJob() { JobId = jobId, FilePath = string.Empty, FileTitle = string.Format("[{0}] {1} ({2})", idZal, attach?.NazwaZalcznika ?? string.Empty, attach?.Bytes?.Length ?? 0), Status = MultiPrintStatus.Drukowanie };
@@ -165,7 +165,7 @@ namespace telrorix.AddIn.Core
                         MainPrintForm.Focus(jobId);
                         SendToPrinter(file);
                         licznik++;
-                        MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, nb, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
+                        MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, iloscZalacznikow, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
                         MainPrintForm.RemoveJob(jobId);
                         MainPrintForm.AddJob(new Data.PrintJob() { JobId = jobId, FilePath = string.Empty, FileTitle = string.Format("[{0}] {1} ({2})", idZal, attach.NazwaZalcznika, attach.Bytes.Length), Status = MultiPrintStatus.Wydrukowano, ico = GetIco(file) });
                         MainPrintForm.Focus(jobId);
@@ -178,7 +178,7 @@ namespace telrorix.AddIn.Core
                         MainPrintForm.Focus(jobId);
                         Log.ErrorException(string.Format("[MuPr] Wystąpił problem z drukowaniem doumentu {1} {0}", ex.Message, file), ex);
                         nDrukowaneError++;
-                        MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, nb, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
+                        MainPrintForm.SetMainPrinterName(string.Format("{0}({1})  {2}/{3} {5} {4}", localPrinter.Name, idZal, licznik, iloscZalacznikow, nDrukowaneError > 0 ? string.Format("ilość anulowanych{0}", nDrukowaneError) : string.Empty, Environment.NewLine));
                     }
 
                 }
@@ -187,8 +187,8 @@ namespace telrorix.AddIn.Core
             {
                 Log.ErrorException(string.Format("Wystąpił problem z drukowaniem {0}", ex.Message), ex);
             }
-            MainPrintForm.SetMainPrinterStatus(string.Format("Zamknięcie nastąpi za 5 sekund"));
-            MainPrintForm.SetMainPrinterName(string.Format("Zamknięcie nastąpi za 5 sekund"));
+            MainPrintForm.SetMainPrinterStatus("Zamknięcie nastąpi za 5 sekund");
+            MainPrintForm.SetMainPrinterName("Zamknięcie nastąpi za 5 sekund");
             System.Threading.Thread.Sleep(5000);
 
             MainPrintForm.CloseForm();

@@ -184,8 +184,8 @@ namespace telrorix.AddIn.Core
 
             if (czytnikKartDllExists)
             {
-                var dllPocTbl = dll.Split(';');
-                foreach (var entry in dllPocTbl)
+                var dllEntries = dll.Split(';');
+                foreach (var entry in dllEntries)
                 {
                     var item = entry.Trim();
                     if (File.Exists(item))
@@ -205,17 +205,17 @@ namespace telrorix.AddIn.Core
             var programfilesx64 = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\";
             var system = Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\";
             var systemx86 = Environment.GetFolderPath(Environment.SpecialFolder.SystemX86) + "\\";
-            var pliki = new List<string>();
+            var katalogi = new List<string>();
             if (!string.IsNullOrWhiteSpace(programfilesx64))
             {
-                pliki.Add(programfilesx64 + "CryptoTech\\CryptoCard\\");
-                pliki.Add(programfilesx64 + "Unizeto\\");
-                pliki.Add(programfilesx64 + "Sigillum\\");
-                pliki.Add(programfilesx64 + "WPW\\");
-                pliki.Add(programfilesx64 + "Comarch\\");
-                pliki.Add(programfilesx64 + @"Certum\SimplySign Desktop\proCertum SmartSign\");
-                pliki.Add(programfilesx64 + "ENCARD\\");
-                pliki.Add(programfilesx64 + @"Krajowa Izba Rozliczeniowa S.A\Szafir 2.0\bin\");
+                katalogi.Add(programfilesx64 + "CryptoTech\\CryptoCard\\");
+                katalogi.Add(programfilesx64 + "Unizeto\\");
+                katalogi.Add(programfilesx64 + "Sigillum\\");
+                katalogi.Add(programfilesx64 + "WPW\\");
+                katalogi.Add(programfilesx64 + "Comarch\\");
+                katalogi.Add(programfilesx64 + @"Certum\SimplySign Desktop\proCertum SmartSign\");
+                katalogi.Add(programfilesx64 + "ENCARD\\");
+                katalogi.Add(programfilesx64 + @"Krajowa Izba Rozliczeniowa S.A\Szafir 2.0\bin\");
 
 
 
@@ -223,27 +223,27 @@ namespace telrorix.AddIn.Core
 
             if (!string.IsNullOrWhiteSpace(programfiles) && !programfiles.Equals(programfilesx64))
             {
-                pliki.Add(programfiles + "CryptoTech\\CryptoCard\\");
-                pliki.Add(programfiles + "Unizeto\\");
-                pliki.Add(programfiles + "Sigillum\\");
-                pliki.Add(programfiles + "WPW\\");
-                pliki.Add(programfiles + "Comarch\\");
-                pliki.Add(programfiles + @"Certum\SimplySign Desktop\proCertum SmartSign\");
-                pliki.Add(programfiles + "ENCARD\\");
-                pliki.Add(programfiles + @"Krajowa Izba Rozliczeniowa S.A\Szafir 2.0\bin\");
+                katalogi.Add(programfiles + "CryptoTech\\CryptoCard\\");
+                katalogi.Add(programfiles + "Unizeto\\");
+                katalogi.Add(programfiles + "Sigillum\\");
+                katalogi.Add(programfiles + "WPW\\");
+                katalogi.Add(programfiles + "Comarch\\");
+                katalogi.Add(programfiles + @"Certum\SimplySign Desktop\proCertum SmartSign\");
+                katalogi.Add(programfiles + "ENCARD\\");
+                katalogi.Add(programfiles + @"Krajowa Izba Rozliczeniowa S.A\Szafir 2.0\bin\");
             }
             if (!string.IsNullOrWhiteSpace(systemx86))
             {
-                pliki.Add(systemx86);
+                katalogi.Add(systemx86);
             }
             if (!string.IsNullOrWhiteSpace(system))
             {
-                pliki.Add(system);
+                katalogi.Add(system);
             }
 
             var defaultSterownikiFileNames = new List<string>() { "CCPkiP11.dll", "CCP1164.dll", "pkcs11.dll", "cryptoCertumPKCS11.dll", "cryptoCertum3PKCS.dll", "enigmap11.dll", "PKCS.dll", "asepkcs.dll", "enigmap11-x64.dll", "CCGraphiteP11p.x86.dll", "CCGraphiteP11p.x64.dll" };
 
-            pliki.ForEach(location => defaultSterownikiFileNames.ForEach(file =>
+            katalogi.ForEach(location => defaultSterownikiFileNames.ForEach(file =>
             {
                 var pathToDll = location + file;
                 if (File.Exists(pathToDll))
@@ -265,9 +265,9 @@ namespace telrorix.AddIn.Core
             Log.Info("Wartość Rejestru SOFTWARE\\Classes\\telrorix\\PKCS: " + registryValue);
             if (registryValue != null)
             {
-                if (bool.TryParse(registryValue, out bool b))
+                if (bool.TryParse(registryValue, out bool parsed))
                 {
-                    pkcspreferd = b;
+                    pkcspreferd = parsed;
                 }
             }
             Log.Trace("PKCS: " + pkcspreferd.ToString());

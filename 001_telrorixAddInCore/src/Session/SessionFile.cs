@@ -53,8 +53,8 @@ namespace telrorix.AddIn.Core.Session
 
                 Log.Trace("pobieranie informacji z TELRORIX {0}", Config.Auth);
                 SetSyncState(SyncState.POBIERANIE_INFORMACJI_O_DOKUMENCIE);
-                var tmpRes = new AddInSprawdzDaneRequest();
-                Dokument1Info = proxyClient.AddInSprawdzDane(tmpRes);
+                var sprawdzDaneRequest = new AddInSprawdzDaneRequest();
+                Dokument1Info = proxyClient.AddInSprawdzDane(sprawdzDaneRequest);
                 Check.Ensure(Dokument1Info != null, "Nie pobrano informacji o dokumencie");
                 Check.Ensure(Dokument1Info.Status == 0, Dokument1Info.Message);
                 Container.Resolve<IMonitor>().LoadSprawdzDane(Dokument1Info);
@@ -68,8 +68,8 @@ namespace telrorix.AddIn.Core.Session
                 else
                 {
                     Log.Trace("pobieranie informacji z TELRORIX {0}", Config.AuthPorownanie);
-                    var tmpRes2 = new AddInSprawdzDaneRequest(Config.AuthPorownanie, string.Empty);
-                    Dokument2Info = proxyClient.AddInSprawdzDane(tmpRes2);
+                    var sprawdzDaneRequest2 = new AddInSprawdzDaneRequest(Config.AuthPorownanie, string.Empty);
+                    Dokument2Info = proxyClient.AddInSprawdzDane(sprawdzDaneRequest2);
                     Check.Ensure(Dokument2Info != null, "Nie pobrano informacji o dokumencie do porównania");
                     Check.Ensure(Dokument2Info.Status == 0, Dokument2Info.Message);
                     Container.Resolve<IMonitor>().LoadSprawdzDane(Dokument2Info);
@@ -82,14 +82,14 @@ namespace telrorix.AddIn.Core.Session
 
                     Log.Trace("pobieranie dokumentu 2");
                     SetSyncState(SyncState.SCIAGANIE_DOKUMENTU);
-                    var tmpDown = new AddInDownloadFileRequest(tmpRes2.AuthToken, string.Empty);
-                    var getResp = proxyClient.AddInDownloadFile(tmpDown);
-                    Check.Ensure(getResp != null, "Wystąpił problem z pobraniem dokumentu do porównania z TELRORIX");
-                    Check.Ensure(getResp.FileByteStream != null, string.IsNullOrEmpty(getResp.Message) ? "Pobrany dokument do porównania z TELRORIX jest pusty" : getResp.Message);
+                    var downloadRequest2 = new AddInDownloadFileRequest(sprawdzDaneRequest2.AuthToken, string.Empty);
+                    var downloadResponse2 = proxyClient.AddInDownloadFile(downloadRequest2);
+                    Check.Ensure(downloadResponse2 != null, "Wystąpił problem z pobraniem dokumentu do porównania z TELRORIX");
+                    Check.Ensure(downloadResponse2.FileByteStream != null, string.IsNullOrEmpty(downloadResponse2.Message) ? "Pobrany dokument do porównania z TELRORIX jest pusty" : downloadResponse2.Message);
 
                     Log.Trace("zapis dokumentu 2");
                     SetSyncState(SyncState.ZAPIS_DOKUMENTU);
-                    Check.Ensure(Dokument2DiskSession.Save(getResp), "Wystąpił problem z zapisaniem dokumentu do porównania w systemie");
+                    Check.Ensure(Dokument2DiskSession.Save(downloadResponse2), "Wystąpił problem z zapisaniem dokumentu do porównania w systemie");
                     Check.Ensure(Dokument2DiskSession.IsValid, "Zapisany dokument do porównania jest nieprawidłowy lub nie istnieje");
 
                     Log.Trace("before porownywanie");
@@ -155,14 +155,14 @@ namespace telrorix.AddIn.Core.Session
             Log.Trace("pobieranie dokumentu");
             SetSyncState(SyncState.SCIAGANIE_DOKUMENTU);
             var proxyClient = Container.Resolve<ProxyClient>();
-            var tmpReq = new AddInDownloadFileRequest();
-            var tmpResp = proxyClient.AddInDownloadFile(tmpReq);
-            Check.Ensure(tmpResp != null, "Wystąpił problem z pobraniem dokumentu z TELRORIX");
-            Check.Ensure(tmpResp.FileByteStream != null, string.IsNullOrEmpty(tmpResp.Message) ? "Pobrany dokument z TELRORIX jest pusty" : tmpResp.Message);
+            var downloadRequest = new AddInDownloadFileRequest();
+            var downloadResponse = proxyClient.AddInDownloadFile(downloadRequest);
+            Check.Ensure(downloadResponse != null, "Wystąpił problem z pobraniem dokumentu z TELRORIX");
+            Check.Ensure(downloadResponse.FileByteStream != null, string.IsNullOrEmpty(downloadResponse.Message) ? "Pobrany dokument z TELRORIX jest pusty" : downloadResponse.Message);
 
             Log.Trace("zapis dokumentu");
             SetSyncState(SyncState.ZAPIS_DOKUMENTU);
-            Check.Ensure(Dokument1DiskSession.Save(tmpResp), "Wystąpił problem z zapisaniem dokumentu w systemie");
+            Check.Ensure(Dokument1DiskSession.Save(downloadResponse), "Wystąpił problem z zapisaniem dokumentu w systemie");
             Check.Ensure(Dokument1DiskSession.IsValid, "Zapisany dokument jest nieprawidłowy lub nie istnieje");
         }
        
@@ -183,9 +183,8 @@ namespace telrorix.AddIn.Core.Session
 
             if (!Dokument1DiskSession.IsZipx())
             {
-                string ap1 = FindExecutable(Dokument1DiskSession.FilePath);
-                string ap2 = Dokument1DiskSession.FilePath;
-                Log.Debug("app path isZipx isXml {0} {1} {2} {3}", ap1, ap2, Dokument1DiskSession.IsZipx(), Dokument1DiskSession.IsXml());
+                string appPath = FindExecutable(Dokument1DiskSession.FilePath);
+                Log.Debug("app path isZipx isXml {0} {1} {2} {3}", appPath, Dokument1DiskSession.FilePath, Dokument1DiskSession.IsZipx(), Dokument1DiskSession.IsXml());
                 Log.Trace("open file - simple");
                 process = Process.Start(Dokument1DiskSession.FilePath);
                 if (!Dokument1DiskSession.IsXml())
@@ -375,7 +374,7 @@ namespace telrorix.AddIn.Core.Session
                     isTryUploading = true;
 
                     var fileDetail = new FileInfo(Dokument1DiskSession.FilePath);
-                    var sizeMegs = fileDetail.Length;
+                    var length = fileDetail.Length;
 
                     if (fileDetail.CreationTime.ToString() != fileDetail.LastWriteTime.ToString())
                     {

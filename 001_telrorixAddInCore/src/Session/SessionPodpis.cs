@@ -128,11 +128,11 @@ namespace telrorix.AddIn.Core.Session
                 {
                     SignatureXmlInputData data = new SignatureXmlInputData(spodpis);
 
-                    SystemXml.XmlDocument xd1 = data.XmlDocument;
+                    SystemXml.XmlDocument xmlDocument = data.XmlDocument;
 
                     // Both the XML document and its root element must exist before the signature
                     // nodes are queried below.
-                    Check.Ensure(xd1?.DocumentElement != null, "Nieprawidłowe dane XML podpisu");
+                    Check.Ensure(xmlDocument?.DocumentElement != null, "Nieprawidłowe dane XML podpisu");
 
                     SystemXml.XmlNamespaceManager nsmgr = new SystemXml.XmlNamespaceManager(
                         new SystemXml.XmlDocument().NameTable);
@@ -142,9 +142,9 @@ namespace telrorix.AddIn.Core.Session
 
                     // Counts ds:Signature elements that are direct children of the root, using the
                     // XMLDSig and XAdES 1.3.2 prefixes registered just above.
-                    SystemXml.XmlNodeList list1 =
-                        xd1.DocumentElement?.SelectNodes("child::ds:Signature", nsmgr);
-                    int count1 = list1?.Count ?? 0;
+                    SystemXml.XmlNodeList signatureNodes =
+                        xmlDocument.DocumentElement?.SelectNodes("child::ds:Signature", nsmgr);
+                    int signatureCount = signatureNodes?.Count ?? 0;
 
                     signature = new SignatureXadesEnveloped(data, includeTimestampFromTSA);
                     Log.Trace("XAdES enveloped");
@@ -250,13 +250,13 @@ namespace telrorix.AddIn.Core.Session
                     // --- run request ---
                     upload = telrorix.AddInPodpisUpload(request);
                 }
-                catch (SystemException sex)
+                catch (SystemException ex)
                 {
-                    if (sex is SystemThreading.ThreadAbortException)
-                        Log.Error(sex, "Przerwano wysyłanie danych podpisu do TELRORIX");
+                    if (ex is SystemThreading.ThreadAbortException)
+                        Log.Error(ex, "Przerwano wysyłanie danych podpisu do TELRORIX");
                     else
                     {
-                        Log.Error(sex, "Signature");
+                        Log.Error(ex, "Signature");
                         OnError("Pojawił się problem z wysłaniem danych podpisu do TELRORIX");
                     }
                 }
@@ -339,7 +339,7 @@ namespace telrorix.AddIn.Core.Session
             {
                 Log.Trace("IP podpis end");
                 var ip = new InterProcess.IPWin32Client();
-                ip.Send("podpis.end", Config.SessionId);
+                ip.Send(Constants.WM_COPYDATA_PODPISEND, Config.SessionId);
             }
             catch (SystemException ex)
             {

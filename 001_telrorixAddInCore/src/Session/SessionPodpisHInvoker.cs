@@ -125,7 +125,7 @@ namespace telrorix.AddIn.Core.Session
         public override void OnMessage(string msg)
         {
             // The message is compared without regard to case.
-            if (msg.ToLower() == "podpis.end")
+            if (msg.ToLower() == Constants.WM_COPYDATA_PODPISEND)
             {
                 AppDomain d = _podpisDomain;
                 // The domain reference is cleared at once, so a later ClosePodpis call without an

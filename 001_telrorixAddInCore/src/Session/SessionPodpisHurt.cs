@@ -89,7 +89,7 @@ namespace telrorix.AddIn.Core.Session
 
                 // Same mode codes as the bulk session, but without mode 9. An unknown mode leaves
                 // sign null and fails the check below.
-                if (signatureDetailRsponse.Tryb == 1)
+                if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloped)
                 {
                     SignatureXmlInputData signatureXmlInput = new SignatureXmlInputData(signatureDetailRsponse);
                     XmlDocument xmlDoc = signatureXmlInput.XmlDocument;
@@ -110,7 +110,7 @@ namespace telrorix.AddIn.Core.Session
 
                     Log.Trace("XAdES enveloped");
                 }
-                else if (signatureDetailRsponse.Tryb == 4 || signatureDetailRsponse.Tryb == 5)
+                else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_detached || signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_detached_cosig)
                 {
                     SignatureInputDataAddInResponse input = new SignatureInputDataAddInResponse(signatureDetailRsponse);
 
@@ -126,15 +126,15 @@ namespace telrorix.AddIn.Core.Session
                         Log.Trace("XAdES detached");
                     }
                 }
-                else if (signatureDetailRsponse.Tryb == 6)
+                else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PAdES)
                 {
                     sign = new SignaturePades(new SignatureInputDataAddInResponse(signatureDetailRsponse), includeTimestampFromTSA);
                     Log.Trace("PAdES");
                 }
-                else if (signatureDetailRsponse.Tryb == 2 || signatureDetailRsponse.Tryb == 3)
+                else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping || signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping_cosig)
                 {
                     SignatureInputDataAddInResponse inputs = new SignatureInputDataAddInResponse(signatureDetailRsponse);
-                    if (signatureDetailRsponse.Tryb == 3)
+                    if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping_cosig)
                     {
                         sign = new SignatureXadesEnvelopingCoSig(inputs, includeTimestampFromTSA);
                         Log.Trace("XAdES enveloping cosig");
@@ -145,12 +145,12 @@ namespace telrorix.AddIn.Core.Session
                         Log.Trace("XAdES enveloping");
                     }
                 }
-                else if (signatureDetailRsponse.Tryb == 7)
+                else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PKCS7_ZIPX_XAdES_enveloped)
                 {
                     sign = new SignatureZipxXadesEnveloped(new SignatureInputDataAddInResponse(signatureDetailRsponse), includeTimestampFromTSA);
                     Log.Trace("ZIPX XAdES enveloped");
                 }
-                else if (signatureDetailRsponse.Tryb == 8)
+                else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PKCS7_ZIPX_XAdES_enveloping)
                 {
                     sign = new SignatureZipxXadesEnveloping(new SignatureInputDataAddInResponse(signatureDetailRsponse), includeTimestampFromTSA);
                     Log.Trace("ZIPX XAdES enveloping");
@@ -251,7 +251,7 @@ namespace telrorix.AddIn.Core.Session
             try
             {
                 Log.Trace("IP podpis end");
-                new IPWin32Client().Send("podpis.end", Config.SessionId);
+                new IPWin32Client().Send(Enums.Constants.WM_COPYDATA_PODPISEND, Config.SessionId);
             }
             catch (Exception ex)
             {

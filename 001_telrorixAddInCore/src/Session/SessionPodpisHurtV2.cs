@@ -72,10 +72,10 @@ namespace telrorix.AddIn.Core.Session
                     return;
                 }
                 Log.Trace("pobieranie informacji z TELRORIX");
-                var numberDocumentsDetailRsponse = new addin.proxy.AddInPodpisDaneRequest();
+                var iloscRequest = new addin.proxy.AddInPodpisDaneRequest();
                 // The count request reuses the single-document request type and sends no fields. A
                 // count of zero skips the loop and goes straight to the finally block.
-                size = proxy.AddInIloscPodpisow(numberDocumentsDetailRsponse).Ilosc;
+                size = proxy.AddInIloscPodpisow(iloscRequest).Ilosc;
                 for (int i = 0; i < size; i++)
                 {
                     addin.proxy.AddInPodpisDaneResponse signatureDetailRsponse = null;
@@ -124,7 +124,7 @@ namespace telrorix.AddIn.Core.Session
                     // co-signature), 4/5 = detached (co-signature when the server already holds a
                     // file), 6 = PAdES, 9 = PAdES with the graphic flag, 7/8 = ZIP-packaged XAdES.
                     // Any other value leaves sign null.
-                    if (signatureDetailRsponse.Tryb == 1)
+                    if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloped)
                     {
                         SignatureXmlInputData signatureXmlInput = new SignatureXmlInputData(signatureDetailRsponse);
                         XmlDocument xmlDoc = signatureXmlInput.XmlDocument;
@@ -145,7 +145,7 @@ namespace telrorix.AddIn.Core.Session
 
                         Log.Trace("XAdES enveloped");
                     }
-                    else if (signatureDetailRsponse.Tryb == 4 || signatureDetailRsponse.Tryb == 5)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_detached || signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_detached_cosig)
                     {
                         // A positive FileLength means the server already has a signed file, so a
                         // co-signature is added rather than a new signature.
@@ -160,19 +160,19 @@ namespace telrorix.AddIn.Core.Session
                             Log.Trace("XAdES detached");
                         }
                     }
-                    else if (signatureDetailRsponse.Tryb == 6)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PAdES)
                     {
                         sign = new SignaturePades(signatureInputData, includeTimestampFromTSA);
                         Log.Trace("PAdES");
                     }
-                    else if (signatureDetailRsponse.Tryb == 9)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PAdES_GRAPH)
                     {
                         sign = new SignaturePades(signatureInputData, includeTimestampFromTSA, true);
                         Log.Trace("PAdES GRAPH");
                     }
-                    else if (signatureDetailRsponse.Tryb == 2 || signatureDetailRsponse.Tryb == 3)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping || signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping_cosig)
                     {
-                        if (signatureDetailRsponse.Tryb == 3)
+                        if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.XAdES_enveloping_cosig)
                         {
                             sign = new SignatureXadesEnvelopingCoSig(signatureInputData, includeTimestampFromTSA);
                             Log.Trace("XAdES enveloping cosig");
@@ -183,12 +183,12 @@ namespace telrorix.AddIn.Core.Session
                             Log.Trace("XAdES enveloping");
                         }
                     }
-                    else if (signatureDetailRsponse.Tryb == 7)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PKCS7_ZIPX_XAdES_enveloped)
                     {
                         sign = new SignatureZipxXadesEnveloped(signatureInputData, includeTimestampFromTSA);
                         Log.Trace("ZIPX XAdES enveloped");
                     }
-                    else if (signatureDetailRsponse.Tryb == 8)
+                    else if (signatureDetailRsponse.Tryb == addin.proxy.PROXY_Tryb.PKCS7_ZIPX_XAdES_enveloping)
                     {
                         sign = new SignatureZipxXadesEnveloping(signatureInputData, includeTimestampFromTSA);
                         Log.Trace("ZIPX XAdES enveloping");
@@ -305,7 +305,7 @@ namespace telrorix.AddIn.Core.Session
             try
             {
                 Log.Trace("IP podpis end");
-                new IPWin32Client().Send("podpis.end", Config.SessionId);
+                new IPWin32Client().Send(Constants.WM_COPYDATA_PODPISEND, Config.SessionId);
             }
             catch (Exception ex)
             {
@@ -384,11 +384,11 @@ namespace telrorix.AddIn.Core.Session
         public static SBXMLSig.TElXMLSigner GetSigner(SBXMLCore.TElXMLDOMDocument doc, SBX509.TElX509Certificate cert)
         {
             SBXMLSig.TElXMLSigner signer = new SBXMLSig.TElXMLSigner();
-            signer.SignatureType = 4;
+            signer.SignatureType = SBXMLSec.Const.xstEnveloped;
             signer.CanonicalizationMethod = 1;
             signer.MACMethod = 1;
             signer.KeyName = cert.SubjectName.CommonName;
-            signer.KeyData = (SBXMLSec.TElXMLKeyInfoData)new SBXMLSec.TElXMLKeyInfoX509Data(false)
+            signer.KeyData = new SBXMLSec.TElXMLKeyInfoX509Data(false)
             {
                 Certificate = cert
             };
@@ -401,9 +401,9 @@ namespace telrorix.AddIn.Core.Session
             // An empty URI with the enveloped transform signs the whole document minus the
             // signature itself.
             reference.URI = "";
-            reference.TransformChain.Add((SBXMLTransform.TElXMLTransform)transform);
+            reference.TransformChain.Add(transform);
             reference.DigestMethod = 1;
-            reference.URINode = (SBXMLCore.TElXMLDOMNode)doc.DocumentElement;
+            reference.URINode = doc.DocumentElement;
             referenceList.Add(reference);
             signer.References = referenceList;
             signer.XAdESProcessor = getXAdESSigner(doc, cert);

@@ -105,7 +105,7 @@ namespace telrorix.AddIn.Core.Session
 
         public override void OnMessage(string msg)
         {
-            if (msg.ToLower() == "podpis.end")
+            if (msg.ToLower() == Constants.WM_COPYDATA_PODPISEND)
             {
                 AppDomain d = _podpisDomain;
                 _podpisDomain = null;

@@ -56,15 +56,15 @@ namespace telrorix.AddIn.Core.Session
                         var generujReq = new addin.proxy.GenerujKodyKreskoweReq();
                         generujReq.IdWydruku = id_wydruku;
 
-                        var AddInGenerujKodyKreskoweResp = telrorix.AddInGenerujKody(generujReq);
+                        var generujResp = telrorix.AddInGenerujKody(generujReq);
 
-                        if(AddInGenerujKodyKreskoweResp != null && AddInGenerujKodyKreskoweResp.Wydruki != null)
+                        if(generujResp != null && generujResp.Wydruki != null)
                         {
                             SetSyncState(SyncState.DRUKOWANIE_ETYKIET);
 
-                            for (int i = 0; i < AddInGenerujKodyKreskoweResp.Wydruki.Length; i++)
+                            for (int i = 0; i < generujResp.Wydruki.Length; i++)
                             {
-                                PrintHelper.Print(AddInGenerujKodyKreskoweResp.Wydruki[i].PrintData);
+                                PrintHelper.Print(generujResp.Wydruki[i].PrintData);
 
                                 // An optional pause between labels; a value of zero or less prints
                                 // them back to back.
@@ -87,7 +87,7 @@ namespace telrorix.AddIn.Core.Session
                         {
                             Log.Trace("custom print xml");
 
-                            UrlHelper.UrlFilter(Environment.GetCommandLineArgs()[1]).Substring("telrorix:\\\\".Length);
+                            UrlHelper.UrlFilter(Environment.GetCommandLineArgs()[1]).Substring(Constants.TELRORIX_PROTOCOL.Length);
                         }
 
                         PrintHelper.Print(Config.Xml);

@@ -34,18 +34,18 @@ namespace telrorix.AddIn.Core.Session
 
                 Log.Trace("cert count {0}", certCollection.Count);
 
-                X509Certificate2Collection signingCert = null;
+                X509Certificate2Collection validCerts = null;
 
                 // Only certificates valid at the current time are offered. With validOnly false,
                 // chain validation is not used to filter them.
-                signingCert = certCollection.Find(
+                validCerts = certCollection.Find(
                     X509FindType.FindByTimeValid, DateTime.Now, false);
 
-                Log.Trace("cert valid count {0}", signingCert.Count);
+                Log.Trace("cert valid count {0}", validCerts.Count);
 
                 //Show users with valid certificates only  
                 X509Certificate2Collection selected =
-                    X509Certificate2UI.SelectFromCollection(signingCert,
+                    X509Certificate2UI.SelectFromCollection(validCerts,
                     "Wybór certyfikatu", "Wybierz domyślny certyfikat TELRORIX",
                     X509SelectionFlag.SingleSelection);
 
