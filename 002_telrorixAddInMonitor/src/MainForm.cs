@@ -108,7 +108,7 @@ namespace telrorix.AddIn.Monitor
         }
 
         protected override void DefWndProc(ref Message msg) {
-            if (msg.Msg == Win32Helper.WM_COPY_DATA) {
+            if (msg.Msg == Win32Helper.WM_COPYDATA) {
                 try {
                     Log.Trace("on wm_cd");
                     Win32Helper.COPYDATASTRUCT cd = (Win32Helper.COPYDATASTRUCT)Marshal.PtrToStructure(msg.LParam, typeof(Win32Helper.COPYDATASTRUCT));
@@ -125,7 +125,7 @@ namespace telrorix.AddIn.Monitor
                         // The "podpis.end" text, in any letter case, goes to the running session
                         // as a message. Any other text starts a new session with that text as its
                         // only argument.
-                        if (data.ToLower().CompareTo("podpis.end".ToLower()) == 0) {
+                        if (data.ToLower().CompareTo(Constants.WM_COPYDATA_PODPISEND) == 0) {
                             ContainerManager.Container.Resolve<SessionManager>().SendMessage(data);
                         }
                         else {

@@ -37,7 +37,7 @@ namespace SBConstants
 {
     public static class Unit
     {
-        /// <summary>SHA-256 (the PDF handler is given the same number as a literal).</summary>
+        /// <summary>SHA-256.</summary>
         public const int SB_ALGORITHM_DGST_SHA256 = 28932;
     }
 }

@@ -43,7 +43,7 @@ namespace telrorix.AddIn.Tests
             var cds = new Win32Helper.COPYDATASTRUCT { cbData = (IntPtr)data.Length, lpData = Marshal.StringToHGlobalAnsi(data) };
             var ptr = Marshal.AllocHGlobal(Marshal.SizeOf(cds));
             Marshal.StructureToPtr(cds, ptr, false);
-            OnUi("DefWndProc", Message.Create(_app.Form.Handle, Win32Helper.WM_COPY_DATA, IntPtr.Zero, ptr));
+            OnUi("DefWndProc", Message.Create(_app.Form.Handle, Win32Helper.WM_COPYDATA, IntPtr.Zero, ptr));
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace telrorix.AddIn.Core.InterProcess
                 {
                     System.Runtime.InteropServices.Marshal.StructureToPtr(cds, ip, true);
 
-                    IntPtr hwnd = Win32Helper.FindWindow(null, "TELRORIX GARVATRA ADDIN");
+                    IntPtr hwnd = Win32Helper.FindWindow(null, Enums.Constants.TELRORIX_TITLE);
 
                     Log.Trace("ip wnd {0}", (hwnd != IntPtr.Zero));
 
@@ -45,7 +45,7 @@ namespace telrorix.AddIn.Core.InterProcess
                     {
                         // SendMessage is synchronous, so both buffers can be freed once it
                         // returns, because the receiver has already copied the data.
-                        var rezultat = Win32Helper.SendMessage(hwnd, Win32Helper.WM_COPY_DATA, IntPtr.Zero, ip);
+                        var rezultat = Win32Helper.SendMessage(hwnd, Win32Helper.WM_COPYDATA, IntPtr.Zero, ip);
 
                         Log.Trace("ip send {0}", rezultat);
                     }

@@ -54,7 +54,7 @@ namespace telrorix.AddIn.Core.InterProcess
 
             // The handler window is created on its own thread, which runs its message loop, and
             // Start returns before that window exists.
-            var task = System.Threading.Tasks.Task.Factory.StartNew(
+            System.Threading.Tasks.Task.Factory.StartNew(
                 () =>
                 {
                     Log.Trace("start ip server");
@@ -102,14 +102,14 @@ namespace telrorix.AddIn.Core.InterProcess
             /// </summary>
             protected override void WndProc(ref Message msg)
             {
-                if (msg.Msg == Win32Helper.WM_COPY_DATA)
+                if (msg.Msg == Win32Helper.WM_COPYDATA)
                 {
                     var cds = (Win32Helper.COPYDATASTRUCT)Marshal.PtrToStructure(msg.LParam, typeof(Win32Helper.COPYDATASTRUCT));
                     // Empty messages are acknowledged but do not raise Received.
-                    if (((IntPtr)cds.cbData).ToInt32() > 0)
+                    if (cds.cbData.ToInt32() > 0)
                     {
-                        byte[] data = new byte[((IntPtr)cds.cbData).ToInt32()];
-                        Marshal.Copy(cds.lpData, data, 0, ((IntPtr)cds.cbData).ToInt32());
+                        byte[] data = new byte[cds.cbData.ToInt32()];
+                        Marshal.Copy(cds.lpData, data, 0, cds.cbData.ToInt32());
 
                         // The bytes are decoded as ASCII, so characters outside ASCII do not
                         // arrive as they were sent.

@@ -18,7 +18,7 @@ namespace telrorix.AddIn.Core.InterProcess
         }
 
         public const int HWND_BROADCAST = 0xffff;
-        public const int WM_COPY_DATA = 0x004A;
+        public const int WM_COPYDATA = 0x004A;
         public const int WM_QUIT = 0x0012;
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]

@@ -109,7 +109,7 @@ namespace telrorix.AddIn.Core.Signature
         {
             SBX509.TElX509Certificate signingCertificate = null;
             this.pkcsCertProvider = new PKCS11CertProvider();
-            // Wyszukaj w bibliotece PCKS
+            // Wyszukaj w bibliotece PKCS
             if (this.pkcsCertProvider.IsPKCSPreferred())
             {
                 this.Log.Info("Próba podpisu PKCS");
@@ -206,24 +206,24 @@ namespace telrorix.AddIn.Core.Signature
             if (TimeStampAuthoritySettingsCollection != null
                 && TimeStampAuthoritySettingsCollection.Count > 0)
             {
-                foreach (TimeStampAuthoritySettingsElement timeStampAuthoritySettingsCollection
+                foreach (TimeStampAuthoritySettingsElement element
                     in TimeStampAuthoritySettingsCollection)
                 {
-                    if (timeStampAuthoritySettingsCollection.Regex.IsMatch(tsaCertificateCommonName))
+                    if (element.Regex.IsMatch(tsaCertificateCommonName))
                     {
-                        timeStampAuthoritySettings = timeStampAuthoritySettingsCollection;
+                        timeStampAuthoritySettings = element;
                         break;
                     }
                 }
             }
             else
             {
-                foreach (TimeStampAuthoritySettingsElement timeStampAuthoritySettingsCollection
+                foreach (TimeStampAuthoritySettingsElement element
                     in TimeStampAuthoritySettingsCollectionDefault)
                 {
-                    if (timeStampAuthoritySettingsCollection.Regex.IsMatch(tsaCertificateCommonName))
+                    if (element.Regex.IsMatch(tsaCertificateCommonName))
                     {
-                        timeStampAuthoritySettings = timeStampAuthoritySettingsCollection;
+                        timeStampAuthoritySettings = element;
                         break;
                     }
                 }
@@ -334,9 +334,9 @@ namespace telrorix.AddIn.Core.Signature
 
             List<int> ret = new List<int>();
 
-            int tmp = int.Parse(oidArray[0]);
+            int firstArc = int.Parse(oidArray[0]);
 
-            ret.Add(40 * tmp + int.Parse(oidArray[1]));
+            ret.Add(40 * firstArc + int.Parse(oidArray[1]));
 
             for (int i = 2; i < oidArray.Length; i++)
             {

@@ -91,7 +91,7 @@ namespace telrorix.AddIn.Core.Signature
             PdfComponent.KeyHandler = new TElPDFAdvancedPublicKeySecurityHandler();
             signature.Handler = PdfComponent.KeyHandler;
             PdfComponent.KeyHandler.CertStorage = PdfComponent.CertStorage;
-            PdfComponent.KeyHandler.HashAlgorithm = 28932;
+            PdfComponent.KeyHandler.HashAlgorithm = SBConstants.Unit.SB_ALGORITHM_DGST_SHA256;
 
             // Revocation data is neither collected nor embedded, and the chain is not fully
             // validated, so signing does not depend on reaching revocation services.
@@ -108,7 +108,7 @@ namespace telrorix.AddIn.Core.Signature
             {
                 // The timestamp is requested only when the caller asked for one; the client is
                 // built from the signing certificate.
-                PdfComponent.KeyHandler.TSPClient = (TElCustomTSPClient) CreateTSAClient(signCert);
+                PdfComponent.KeyHandler.TSPClient = CreateTSAClient(signCert);
             }
 
             //Dodatkowy opis podpisu
@@ -174,10 +174,10 @@ namespace telrorix.AddIn.Core.Signature
         private  byte[ ] UTF16ToWin1252(object sender, string str)
         {
 
-            Encoding utf16 = Encoding.GetEncoding(1252);
+            Encoding win1252 = Encoding.GetEncoding(1252);
 
             // Convert the string into bytes.
-            byte[] bytesUnicode = utf16.GetBytes(str);
+            byte[] bytesUnicode = win1252.GetBytes(str);
             
 
             return bytesUnicode;
@@ -234,10 +234,10 @@ namespace telrorix.AddIn.Core.Signature
 
             PdfComponent.KeyHandler.PAdESSignatureType =
                 TSBPAdESSignatureType.pstCMS;
-            PdfComponent.KeyHandler.HashAlgorithm = 28932;
+            PdfComponent.KeyHandler.HashAlgorithm = SBConstants.Unit.SB_ALGORITHM_DGST_SHA256;
             if (IncludeTimestampFromTSA)
             {
-                PdfComponent.KeyHandler.TSPClient = (TElCustomTSPClient)CreateTSAClient(signCert);
+                PdfComponent.KeyHandler.TSPClient = CreateTSAClient(signCert);
             }
 
             //Dodatkowy opis podpisu

@@ -21,8 +21,6 @@ namespace telrorix.AddIn.Core.Signature
         /// Metoda podpisania za pomocą podanego certyfikatu
         protected override void MakeSignature(TElX509Certificate certificate)
         {
-            // The meaning of the 1 passed here, and of the 4 used for countersignatures, lies in
-            // CreateSigner.
             CreateSigner(certificate, 1);
 
             CreateXadesSigner();
@@ -103,12 +101,12 @@ namespace telrorix.AddIn.Core.Signature
         {
            
             MemoryStream ms = new MemoryStream();
-            using (var x = XmlComponent.Signer.SaveDetached())
+            using (var document = XmlComponent.Signer.SaveDetached())
             {
                 var codec = new SBXMLCharsets.TElXMLUTF8Codec();
                 
                 codec.WriteBOM = false;
-                x.SaveToStream(ms, 0, codec);
+                document.SaveToStream(ms, 0, codec);
 
             }
             

@@ -92,7 +92,7 @@ namespace telrorix.AddIn.Core.Signature
         {
             LoadXmlDocument();
             CreateCoXades();
-            CreateSigner(4);
+            CreateSigner(SBXMLSec.Const.xstEnveloped);
             CreateXadesSigner();
             AddSignatureRole();
             UpdateGenerateSignature(true);
@@ -125,7 +125,7 @@ namespace telrorix.AddIn.Core.Signature
         {
             LoadXmlDocument();
             CreateCoXades();
-            CreateSigner(certificate, 4);
+            CreateSigner(certificate, SBXMLSec.Const.xstEnveloped);
             
             
             CreateXadesSigner();

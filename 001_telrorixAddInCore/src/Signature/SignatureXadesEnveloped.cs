@@ -19,8 +19,8 @@ namespace telrorix.AddIn.Core.Signature
             var refs = new SBXMLSec.TElXMLReferenceList();
             XmlComponent.AddComponent(refs);
 
-            var r1 = new SBXMLSec.TElXMLReference();
-            XmlComponent.AddComponent(r1);
+            var reference = new SBXMLSec.TElXMLReference();
+            XmlComponent.AddComponent(reference);
 
             var trans = new SBXMLTransform.TElXMLXPathTransform();
             trans.NamespaceMap.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
@@ -29,12 +29,12 @@ namespace telrorix.AddIn.Core.Signature
             trans.XPath = "count(ancestor-or-self::ds:Signature) = 0";
             XmlComponent.AddComponent(trans);
 
-            r1.URI = "";
-            r1.TransformChain.Add(trans);
-            r1.DigestMethod = 3;
+            reference.URI = "";
+            reference.TransformChain.Add(trans);
+            reference.DigestMethod = 3;
             // URI "" refers to the whole document, starting from its root element.
-            r1.URINode = XmlComponent.Document.DocumentElement;
-            refs.Add(r1);
+            reference.URINode = XmlComponent.Document.DocumentElement;
+            refs.Add(reference);
 
             XmlComponent.Signer.References = refs;
         }

@@ -106,7 +106,7 @@ namespace telrorix.AddIn.Core.Signature
             LoadXmlDocument();
             CreateCoXades();
 
-            CreateSigner(4);
+            CreateSigner(SBXMLSec.Const.xstEnveloped);
 
             CreateXadesSigner();
             AddSignatureRole();

@@ -55,12 +55,12 @@ namespace telrorix.AddIn.Core.Signature
             xmlDocument.Load(fileByteStream);
             // Only a data attribute on a metryka child of the root is touched; if none is found,
             // nothing is changed.
-            var dateTime = xmlDocument.DocumentElement.SelectSingleNode("*[local-name()='metryka']/@*[local-name()='data']");
-            if (dateTime != null)
+            var dataAttribute = xmlDocument.DocumentElement.SelectSingleNode("*[local-name()='metryka']/@*[local-name()='data']");
+            if (dataAttribute != null)
             {
                 var now = DateTime.UtcNow;
                 // UTC time is written with a Z suffix, e.g. 2020-01-02T10:00:00Z.
-                dateTime.Value = String.Format("{0}T{1}Z", now.ToString("yyyy-MM-dd"), now.ToString("HH:mm:ss"));
+                dataAttribute.Value = String.Format("{0}T{1}Z", now.ToString("yyyy-MM-dd"), now.ToString("HH:mm:ss"));
             }
 
             SignatureHelper.RemoveSignature(ref xmlDocument);

@@ -10,7 +10,7 @@ namespace telrorix.AddIn.Core.Utils
     /// </summary>
     public class EnumHelper
     {
-        private static readonly global::NLog.Logger Log = global::NLog.LogManager.GetLogger("telrorix.AddIn.Core.AppCore");
+        private static readonly global::NLog.Logger Log = global::NLog.LogManager.GetLogger(Enums.Constants.Log.AppCore);
         /// <summary>
         /// Returns the Description attribute related to the enum
         /// </summary>

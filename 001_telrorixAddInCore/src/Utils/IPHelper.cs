@@ -6,7 +6,7 @@ namespace telrorix.AddIn.Core.Utils {
     /// Internal class for obtain information about current environment
     /// </summary>
     internal static class IPHelper {
-        private static readonly global::NLog.Logger Log = global::NLog.LogManager.GetLogger("telrorix.AddIn.Core.AppCore");
+        private static readonly global::NLog.Logger Log = global::NLog.LogManager.GetLogger(Enums.Constants.Log.AppCore);
 
         /// <summary>
         /// Obtain current local IP Address

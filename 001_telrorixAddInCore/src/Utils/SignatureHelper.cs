@@ -67,9 +67,7 @@ namespace telrorix.AddIn.Core.Utils
 
             // Only the root element is serialised, so the XML declaration, DTD and top-level
             // comments or processing instructions are dropped, and the result is always UTF-8.
-            var newData = Encoding.UTF8.GetBytes(doc.DocumentElement.OuterXml);
-
-            return newData;
+            return Encoding.UTF8.GetBytes(doc.DocumentElement.OuterXml);
         }
 
         /// <summary>

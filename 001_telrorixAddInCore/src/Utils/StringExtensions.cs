@@ -5,7 +5,7 @@ namespace telrorix.AddIn.Core.Utils
 {
 	public static class StringExtensions
 	{
-		private static readonly Logger Log = LogManager.GetLogger("telrorix.AddIn.Core.AppCore");
+		private static readonly Logger Log = LogManager.GetLogger(Enums.Constants.Log.AppCore);
 
 		/// <summary>
 		/// Returns an empty string and logs the error when the format string does not match the

@@ -9,7 +9,7 @@ namespace telrorix.AddIn.Core.Utils
 
     internal static class UrlHelper
     {
-        private static readonly Logger Log = LogManager.GetLogger("telrorix.AddIn.Core.UrlHelper");
+        private static readonly Logger Log = LogManager.GetLogger(Enums.Constants.Log.UrlHelper);
 
         /// <summary>
         /// For each writable property marked with a non-empty Description, the first parameter that
@@ -24,7 +24,7 @@ namespace telrorix.AddIn.Core.Utils
             {
                 PropertyInfo[] infos = configType.GetProperties();
                 string configKey = string.Empty;
-                string collectionKeyPointer = string.Empty;
+                string urlParam = string.Empty;
 
                 if (infos != null && infos.Length > 0)
                 {
@@ -48,15 +48,15 @@ namespace telrorix.AddIn.Core.Utils
 
                                     // Prefix matching means a shorter description can capture a
                                     // parameter meant for a longer one that starts with it.
-                                    collectionKeyPointer = urlParams.FirstOrDefault(s => s.ToLower().StartsWith(configKey.ToLower()));
+                                    urlParam = urlParams.FirstOrDefault(s => s.ToLower().StartsWith(configKey.ToLower()));
                                     
-                                    if (!string.IsNullOrEmpty(collectionKeyPointer))
+                                    if (!string.IsNullOrEmpty(urlParam))
                                     {
                                         Log.Debug("pr found {0}", configKey);
 
-                                        collectionKeyPointer = collectionKeyPointer.Substring(configKey.Length);
+                                        urlParam = urlParam.Substring(configKey.Length);
 
-                                        SetValue(propType, collectionKeyPointer, info, obj);
+                                        SetValue(propType, urlParam, info, obj);
                                     }
                                 }
                             }
@@ -113,16 +113,14 @@ namespace telrorix.AddIn.Core.Utils
         {
             try
             {
-                if (typeOfValue == typeof(bool) ||
-                    typeOfValue == typeof(Boolean))
+                if (typeOfValue == typeof(bool))
                 {
                     // Only "true", in any case, or "1" counts as true; every other value gives
                     // false.
                     return (value.ToLower().CompareTo("true") == 0) ||
                         value.CompareTo("1") == 0;
                 }
-                else if (typeOfValue == typeof(int) ||
-                    typeOfValue == typeof(int))
+                else if (typeOfValue == typeof(int))
                 {
                     int val = 0;
 
@@ -140,8 +138,7 @@ namespace telrorix.AddIn.Core.Utils
                         return val;
                     }
                 }
-                else if (typeOfValue == typeof(string) ||
-                    typeOfValue == typeof(string))
+                else if (typeOfValue == typeof(string))
                 {
                     return value;
                 }
@@ -171,7 +168,7 @@ namespace telrorix.AddIn.Core.Utils
             }
         }
 
-        private static void SetValue(Type typeOfValue, string value, PropertyInfo destinationField, object obj)
+        private static void SetValue(Type typeOfValue, string value, PropertyInfo destinationProperty, object obj)
         {
             try
             {
@@ -179,7 +176,7 @@ namespace telrorix.AddIn.Core.Utils
 
                 if (val != null)
                 {
-                    destinationField.SetValue(obj, val, null);
+                    destinationProperty.SetValue(obj, val, null);
                 }
             }
             catch (Exception ex)
