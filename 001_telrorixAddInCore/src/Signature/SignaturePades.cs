@@ -7,7 +7,6 @@ using SBPAdES;
 using SBPDF;
 using SBPDFCore;
 using SBPDFSecurity;
-using SBTSPClient;
 using SBX509;
 
 namespace telrorix.AddIn.Core.Signature
